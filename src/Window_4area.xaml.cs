@@ -1,0 +1,593 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.ServiceProcess;
+using System.Security.Principal;
+using System.IO.Ports;
+using CoreAudioApi;
+
+namespace KLM
+{
+    /// <summary>
+    /// Window_4area.xaml 的互動邏輯
+    /// </summary>
+    public partial class MainWindow_WithExtraArea : Window
+    {
+        private void UI_Turn_On_Selected_Area_Color(Int32 select_area)
+        {
+            // Only columns 1 to 3 of m_iRGB are read here, as red, green and blue.
+            m_iRed[select_area] = m_iRGB[select_area, 1];
+            m_iGreen[select_area] = m_iRGB[select_area, 2];
+            m_iBlue[select_area] = m_iRGB[select_area, 3];
+            m_MyBrush = new System.Windows.Media.SolidColorBrush
+                (System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]));
+
+            switch (select_area)
+            {
+                case 1: //left
+                    left_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
+                    left_middle_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
+                    colorball_left_1.Fill = m_MyBrush;
+
+                    // In modes 1, 3, 6 and 8, the logo preview follows the left area colour.
+                    if (m_iCurrentMode == 1 || m_iCurrentMode == 3 || m_iCurrentMode == 6 || m_iCurrentMode == 8)
+                    {
+                        UI_Change_Logo_Area_Color(m_iRed[select_area], m_iGreen[select_area], m_iBlue[select_area]);
+                    }
+
+                    break;
+
+                case 2: //middle
+                    middle_left_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
+                    middle_right_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
+                    colorball_middle.Fill = m_MyBrush;
+                    break;
+
+                case 3: //right
+                    right_middle_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
+                    right_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
+                    colorball_right_1.Fill = m_MyBrush;
+                    break;
+            }
+        }
+
+        private void Send_CMD_To_Turn_Off_Selected_Area_Color(Int32 select_area)
+        {
+            // Nothing is sent in modes 2 and 7 or while keyboard colours are still being set up.
+            if (m_iCurrentMode != 2 && m_iCurrentMode != 7 && !m_bInitKbColor)
+            {
+                Build_And_Send_CMD(66, select_area, 0, 1, 0, __USB_COMMAND_DELAY__);
+
+                // Area 1 also blacks out the logo, which mirrors the left area.
+                if (select_area == 1)
+                {
+                    ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, BLACK) ****");
+                    SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, 0, 0, 0);
+                }
+
+                // With the locked flag at -1, the current mode is sent again after the area
+                // change.
+                if (m_ikeyboardLockedFlag == -1)
+                {
+                    Build_And_Send_CMD(65, m_iCurrentMode, 0, 0, 0, __USB_COMMAND_DELAY__);
+                }
+            }
+        }
+
+        private void Send_CMD_To_Restore_3_Area_Color()
+        {
+            Build_And_Send_CMD(66, 1, m_iColorConfig[1, 0], m_iColorConfig[1, 1], 0, __USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(66, 2, m_iColorConfig[2, 0], m_iColorConfig[2, 1], 0, __USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(66, 3, m_iColorConfig[3, 0], m_iColorConfig[3, 1], 0, __USB_COMMAND_DELAY__);
+
+            ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, m_iColorConfig_RGB) ****");
+            // The logo is restored from the left area's colour-table entry.
+            SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 1],
+                                            __COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 2],
+                                            __COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 3]);
+        }
+
+        private void UI_Change_Left_Area_Color(int red, int green, int blue)
+        {
+            if (m_iAreaSwitch[1] == 1)
+            {
+                left_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
+                left_middle_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
+
+                // The colour ball is only repainted when this area is selected or the locked flag
+                // is negative; otherwise only the zone preview changes.
+                if (m_iCurrentArea == 1 || m_ikeyboardLockedFlag < 0)
+                {
+                    m_MyBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue));
+                    colorball_left_1.Fill = m_MyBrush;
+                }
+
+                if (m_iCurrentMode == 1 || m_iCurrentMode == 3 || m_iCurrentMode == 6 || m_iCurrentMode == 8)
+                {
+                    UI_Change_Logo_Area_Color(red, green, blue);
+                }
+            }
+        }
+
+        private void UI_Change_Middle_Area_Color(int red, int green, int blue)
+        {
+            // The middle zone also lights when area 6's switch is on and the locked flag is 1.
+            if (m_iAreaSwitch[2] == 1 || (m_iAreaSwitch[6] == 1 && m_ikeyboardLockedFlag == 1))
+            {
+                middle_left_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
+                middle_right_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
+
+                // The colour ball is repainted when area 2 or 6 is selected, or when the locked
+                // flag is -1.
+                if (m_iCurrentArea == 2 || m_iCurrentArea == 6 || m_ikeyboardLockedFlag == -1)
+                {
+                    m_MyBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue));
+                    colorball_middle.Fill = m_MyBrush;
+                }
+            }
+        }
+
+        private void UI_Change_Right_Area_Color(int red, int green, int blue)
+        {
+            if (m_iAreaSwitch[3] == 1)
+            {
+                right_middle_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
+                right_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
+
+                // As with the left area, the colour ball is repainted only for the selected area
+                // or a negative locked flag.
+                if (m_iCurrentArea == 3 || m_ikeyboardLockedFlag < 0)
+                {
+                    m_MyBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue));
+                    colorball_right_1.Fill = m_MyBrush;
+                }
+            }
+        }
+
+        private void UI_Change_Current_Color_to_Level_2_And_Save_Setting()
+        {          
+            // Each area is set to level 1 of its current colour index and saved before moving to
+            // the next area.
+            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[1,0], 1, 1);
+            Setting_Save_to_Global_Variable(1);
+            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[2,0], 1, 2);
+            Setting_Save_to_Global_Variable(2);
+            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[3,0], 1, 3);
+            Setting_Save_to_Global_Variable(3);
+            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[6,0], 1, 6);
+            Setting_Save_to_Global_Variable(6);
+        }
+
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            if (m_bIsMinimized_NotSendingAnyCMD == false)
+            {
+                switch (m_iCurrentMode)
+                {
+                    case 4:  //Audio mode    
+                        // Audio mode sends on every tick and uses no ramp counter.
+                        Audio_Mode();
+                        if (m_bSendCMDFlag == true)
+                        {
+                            m_bSendCMDFlag = false;
+                        }
+                        break;
+
+                    case 6:  //Dual color mode                                                                                  
+                        // While m_bStateChangeFlag is set, the colour is frozen and only the pause
+                        // time builds up. Once it reaches m_iPause, the flag clears and the
+                        // counter restarts, so ramping resumes on the next tick.
+                        if (m_bStateChangeFlag == false)
+                        {
+                            Dual_Color_Mode(m_iColorChangeStep);
+                        }
+                        else
+                        {
+                            m_iTimeCounter += m_iTimerInterval;
+
+                            if (m_iTimeCounter >= m_iPause)
+                            {
+                                m_bStateChangeFlag = false;
+                                m_iTimeCounter = 0;
+                            }
+                        }
+                        break;
+
+                    case 3:  //Breathing color mode                     
+                    case 8:  //Breathing color mode without logo                   
+                        if (m_bStateChangeFlag == false)
+                        {
+                            Breathing_Mode(m_iColorChangeStep);
+                        }
+                        else
+                        {
+                            m_iTimeCounter += m_iTimerInterval;
+
+                            if (m_iTimeCounter >= m_iPause)
+                            {
+                                m_bStateChangeFlag = false;
+                                m_iTimeCounter = 0;
+                            }
+                        }
+                        break;
+
+                    case 5: //Wave color mode
+                    case 9: //Wave color mode without logo
+                        Wave_Mode(m_dColorChangeStep4WaveMode);
+
+                        // Each of the three wave counters bounces on its own between 0 and
+                        // TimesPerSec * Peroid, with its own direction flag. At either end it
+                        // steps back one and reverses, so it never leaves that range.
+                        for (int i = 0; i < 3; i++)
+                        {
+                            if (m_iReverseFlage4WaveMode[i] == 0)
+                            {
+                                if (m_dColorChangeStep4WaveMode[i] < m_dColorChangeTimesPerSec * m_dColorChangePeroid)
+                                {
+                                    m_dColorChangeStep4WaveMode[i]++;
+                                }
+                                else if (m_dColorChangeStep4WaveMode[i] >= m_dColorChangeTimesPerSec * m_dColorChangePeroid)
+                                {
+                                    m_dColorChangeStep4WaveMode[i]--;
+                                    m_iReverseFlage4WaveMode[i] = 1;
+                                }
+                            }
+                            else if (m_iReverseFlage4WaveMode[i] == 1)
+                            {
+                                if (m_dColorChangeStep4WaveMode[i] > 0)
+                                {
+                                    m_dColorChangeStep4WaveMode[i]--;
+                                }
+                                else if (m_dColorChangeStep4WaveMode[i] <= 0)
+                                {
+                                    m_dColorChangeStep4WaveMode[i]++;
+                                    m_iReverseFlage4WaveMode[i] = 0;
+                                }
+                            }
+                        }
+                        break;
+
+                    default:
+                        break;
+                }
+
+                if (m_iCurrentMode == 6 || m_iCurrentMode == 3 || m_iCurrentMode == 8)
+                {
+                    // Steps the shared ramp counter back and forth between 0 and TimesPerSec *
+                    // Peroid. For example, a 20 ms interval gives 50 ticks per second, and a
+                    // period of 2 gives a top of 100. At each end the counter steps back once,
+                    // flips direction and sets m_bStateChangeFlag, so the ramp holds for m_iPause
+                    // before moving again.
+                    if (m_iReverseFlag == 0 && m_bStateChangeFlag == false)
+                    {
+                        if (m_iColorChangeStep < m_dColorChangeTimesPerSec * m_dColorChangePeroid)
+                        {
+                            m_iColorChangeStep++;
+                        }
+                        else if (m_iColorChangeStep >= m_dColorChangeTimesPerSec * m_dColorChangePeroid)
+                        {
+                            m_iColorChangeStep--;
+                            m_iReverseFlag = 1;
+                            m_bStateChangeFlag = true;
+                        }
+                    }
+                    else if (m_iReverseFlag == 1 && m_bStateChangeFlag == false)
+                    {
+                        if (m_iColorChangeStep > 0)
+                        {
+                            m_iColorChangeStep--;
+                        }
+                        else if (m_iColorChangeStep <= 0)
+                        {
+                            m_iColorChangeStep++;
+                            m_iReverseFlag = 0;
+                            m_bStateChangeFlag = true;
+                        }
+                    }
+                }
+            }
+        }
+
+        private int Compute_Ramp_Speed(double StartColor, double EndColor, double ChangePeroid)
+        {
+            int SpeedValue;
+
+            // Equal start and end colours return 0 here, which also keeps the division below from
+            // dividing by zero.
+            if (StartColor - EndColor == 0)
+            {
+                return 0;
+            }
+            else
+            {
+                // Equivalent to ceil(250 * ChangePeroid / |StartColor - EndColor|), so a bigger
+                // colour gap gives a smaller value. For example, a gap of 100 with a period of 2
+                // gives ceil(250 * 2 / 100) = 5, and a gap of 255 gives ceil(1.96) = 2.
+                SpeedValue = (int) Math.Ceiling((1 / (Math.Abs(StartColor - EndColor) / ChangePeroid)) * 250);   //250 = 5000ms/20ms, the time to finish color change and then find the SpeedValue                
+                return SpeedValue;
+            }
+        }
+
+        private void Normal_Mode_Init_And_Send_CMD(int select_area)
+        {
+            // Only keyboard areas 1 to 3 get a colour command; the normal-mode command is sent
+            // whatever the area.
+            if (select_area == 1 || select_area == 2 || select_area == 3)
+            {
+                Build_And_Send_CMD(66, select_area, m_iColorConfig[select_area, 0], m_iColorConfig[select_area, 1], 0, __USB_COMMAND_DELAY__);
+            }
+
+            Build_And_Send_CMD(65, 1, 0, 0, 0, __USB_COMMAND_DELAY__);
+        }
+
+        private void Audio_Mode()
+        {
+            // The interval is set again on every audio tick, so this mode's timing stays in force.
+            m_iTimerInterval = __TIMER_INTERVAL_FOR_SENDING_SYSTEM_VOLUMN__;
+            m_Timer.Interval = TimeSpan.FromMilliseconds(m_iTimerInterval);
+
+            Int32 iVolumnLevel = 0;
+
+            if (device.AudioEndpointVolume.Mute == true)
+            {
+                iVolumnLevel = 0;
+            }
+            else if (device.AudioEndpointVolume.Mute == false)
+            {
+                // The scalar runs from 0 to 1, so the level is 0 to 100 after truncation. When
+                // muted, 0 is sent.
+                iVolumnLevel = (Int32)(device.AudioEndpointVolume.MasterVolumeLevelScalar * 100);
+            }
+            Build_And_Send_CMD(34, iVolumnLevel, 0, 0, 0, __USB_COMMAND_DELAY__);
+        }
+
+        private void Dual_Color_Mode_Init_And_Send_CMD()
+        {
+            ShowDebugInfo("**** Dual_Color_Mode_Init_And_Send_CMD ****");
+
+            // The counter and direction are reset so the ramp starts from colour 4.
+            m_iColorChangeStep = 0;
+            m_iTimerInterval = __TIMER_INTERVAL_FOR_OTHER__;
+            m_Timer.Interval = TimeSpan.FromMilliseconds(m_iTimerInterval);
+            m_iReverseFlag = 0;
+
+            // This must come after the timer interval is set, because the ramp speeds below divide
+            // by it. For example, a 20 ms interval gives 50.
+            m_dColorChangeTimesPerSec = 1000.0 / m_iTimerInterval;
+            // This is the per-tick change for each channel: the colour gap divided by the period,
+            // then divided by ticks per second. Dual_Color_Mode multiplies it by the step counter.
+            m_dColorRampSpeed[0, 1] = ((m_iRed[5] - m_iRed[4]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+            m_dColorRampSpeed[0, 2] = ((m_iGreen[5] - m_iGreen[4]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+            m_dColorRampSpeed[0, 3] = ((m_iBlue[5] - m_iBlue[4]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+
+            int Green_Speed_Value, Red_Speed_Value;
+            Red_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[4,0], m_iColorConfig[4,1], 1], __COLOR_INDEX_TABLE__[m_iColorConfig[5,0], m_iColorConfig[5,1], 1], m_dColorChangePeroid);
+            Green_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[4,0], m_iColorConfig[4,1], 2], __COLOR_INDEX_TABLE__[m_iColorConfig[5,0], m_iColorConfig[5,1], 2], m_dColorChangePeroid);
+            int Blue_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[4,0], m_iColorConfig[4,1], 3], __COLOR_INDEX_TABLE__[m_iColorConfig[5,0], m_iColorConfig[5,1], 3], m_dColorChangePeroid);
+
+            // Each keyboard area gets three sub-commands: the start colour, the end colour, then
+            // the speeds. The same values go to all three areas.
+            SendCmdWithRetry(67, 1, m_iColorConfig[4,0], m_iColorConfig[4,1], 0);
+            SendCmdWithRetry(67, 2, m_iColorConfig[5,0], m_iColorConfig[5,1], 0);
+            SendCmdWithRetry(67, 3, Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
+
+            SendCmdWithRetry(67, 4, m_iColorConfig[4,0], m_iColorConfig[4,1], 0);
+            SendCmdWithRetry(67, 5, m_iColorConfig[5,0], m_iColorConfig[5,1], 0);
+            SendCmdWithRetry(67, 6, Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
+
+            SendCmdWithRetry(67, 7, m_iColorConfig[4,0], m_iColorConfig[4,1], 0);
+            SendCmdWithRetry(67, 8, m_iColorConfig[5,0], m_iColorConfig[5,1], 0);
+            SendCmdWithRetry(67, 9, Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
+
+            SendCmdWithoutThreadToSetExtraAreaColor(__AREA_4_LOGO_FOR_CMD__,
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 3], 
+             __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 3], 
+                Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
+
+            SendCmdWithoutThreadToSetExtraAreaColor(__AREA_5_LIGHTBAR_FOR_CMD__, 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 3],
+
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 3], 
+                Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
+
+            SendCmdWithoutThreadToSetExtraAreaColor(__AREA_6_RIGHT_BAR_FOR_CMD__, 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 3],
+
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 3], 
+                Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
+
+            SendCmdWithoutThreadToSetExtraAreaColor(__AREA_7_TOUCHPAD_FOR_CMD__, 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 3], 
+                
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 3], 
+                Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
+
+            // The dual-colour mode command is sent last, after every area's colours and speeds.
+            SendCmdWithRetry(65, 6, 0, 0, 0);
+        }
+
+        private void Dual_Color_Mode(int colorChangeTimeStep)
+        {
+            // With the ramp speed worked out in the init method, the colour reaches exactly colour
+            // 5 when the step hits TimesPerSec * Peroid. For example, red going from 0 to 200 over
+            // a period of 2 at 50 ticks per second gives a speed of 2 per tick, and at step 100
+            // that is 200.
+            int red = m_iRed[4] + (int)(m_dColorRampSpeed[0, 1] * colorChangeTimeStep);
+            int green = m_iGreen[4] + (int)(m_dColorRampSpeed[0, 2] * colorChangeTimeStep);
+            int blue = m_iBlue[4] + (int)(m_dColorRampSpeed[0, 3] * colorChangeTimeStep);
+
+            UI_Change_Left_Area_Color(red, green, blue);
+            UI_Change_Middle_Area_Color(red, green, blue);
+            UI_Change_Right_Area_Color(red, green, blue);
+            UI_Change_Touchpad_Area_Color(red, green, blue);
+            UI_Change_Lightbar_Area_Color(red, green, blue);
+        }
+
+        private void Breathing_Mode_Init_And_Send_CMD()
+        {
+            ShowDebugInfo("**** Breathing_Mode_Init_And_Send_CMD ****");
+
+            // Restarts the breathing ramp from its first step and in its forward direction.
+            m_iColorChangeStep = 0;
+            m_iTimerInterval = __TIMER_INTERVAL_FOR_OTHER__;
+            m_Timer.Interval = TimeSpan.FromMilliseconds(m_iTimerInterval);
+            m_iReverseFlag = 0;
+
+            m_dColorChangeTimesPerSec = 1000.0 / m_iTimerInterval;
+            int red_speedvalue = 0;
+            int green_speedvalue = 0;
+            int blue_speedvalue = 0;
+
+            /*************************************************************/
+            if (m_iCurrentArea == 1 || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != 6) || m_bSwitchFromKbLocked == true || m_iPreviousMode == 7 || m_iPreviousMode == 2)
+            {
+                // Breathing fades each area from its colour down to 0, so each ramp speed is the
+                // negative of the colour divided by the period and by ticks per second.
+                m_dColorRampSpeed[1, 1] = ((0 - m_iRed[1]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[1, 2] = ((0 - m_iGreen[1]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[1, 3] = ((0 - m_iBlue[1]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 3], 0, m_dColorChangePeroid);
+
+                Build_And_Send_CMD(67, 1, m_iColorConfig[1, 0], m_iColorConfig[1, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 2, 0, 1, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 3, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
+
+                ShowDebugInfo("**** SetExtraAreaColor(__AREA_4_LOGO_FOR_CMD__, m_iColorConfig_RGB) ****");
+
+                SetExtraAreaColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[1,0], m_iColorConfig[1,1], 1],
+                                                     __COLOR_INDEX_TABLE__[m_iColorConfig[1,0], m_iColorConfig[1,1], 2],
+                                                      __COLOR_INDEX_TABLE__[m_iColorConfig[1,0], m_iColorConfig[1,1], 3], 0, 0, 0,
+                                                      red_speedvalue, green_speedvalue, blue_speedvalue);
+            }
+
+            /*************************************************************/
+            if (m_iCurrentArea == 2 || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != 6) || m_bSwitchFromKbLocked == true || m_iPreviousMode == 7 || m_iPreviousMode == 2)
+            {
+                m_dColorRampSpeed[2, 1] = ((0 - m_iRed[2]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[2, 2] = ((0 - m_iGreen[2]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[2, 3] = ((0 - m_iBlue[2]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[2, 0], m_iColorConfig[2, 1], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[2, 0], m_iColorConfig[2, 1], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[2, 0], m_iColorConfig[2, 1], 3], 0, m_dColorChangePeroid);
+
+                Build_And_Send_CMD(67, 4, m_iColorConfig[2, 0], m_iColorConfig[2, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 5, 0, 1, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 6, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
+            }
+
+            /*************************************************************/
+            if (m_iCurrentArea == 3 || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != 6) || m_bSwitchFromKbLocked == true || m_iPreviousMode == 7 || m_iPreviousMode == 2)
+            {
+                m_dColorRampSpeed[3, 1] = ((0 - m_iRed[3]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[3, 2] = ((0 - m_iGreen[3]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[3, 3] = ((0 - m_iBlue[3]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[3, 0], m_iColorConfig[3, 1], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[3, 0], m_iColorConfig[3, 1], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[3, 0], m_iColorConfig[3, 1], 3], 0, m_dColorChangePeroid);
+
+                Build_And_Send_CMD(67, 7, m_iColorConfig[3, 0], m_iColorConfig[3, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 8, 0, 1, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 9, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
+            }
+
+            /*************************************************************/
+            if (m_iCurrentArea == 6)
+            {
+                m_dColorRampSpeed[6, 1] = ((0 - m_iRed[6]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[6, 2] = ((0 - m_iGreen[6]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[6, 3] = ((0 - m_iBlue[6]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[6, 0], m_iColorConfig[6, 1], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[6, 0], m_iColorConfig[6, 1], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[6, 0], m_iColorConfig[6, 1], 3], 0, m_dColorChangePeroid);
+
+                Build_And_Send_CMD(67, 1, m_iColorConfig[6, 0], m_iColorConfig[6, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 2, 0, 1, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 3, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
+
+                Build_And_Send_CMD(67, 4, m_iColorConfig[6, 0], m_iColorConfig[6, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 5, 0, 1, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 6, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
+
+                Build_And_Send_CMD(67, 7, m_iColorConfig[6, 0], m_iColorConfig[6, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 8, 0, 1, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 9, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
+            }
+
+            /*************************************************************/
+            if (m_iCurrentArea == 8 || m_bFirstTime2RunBreathingMode == true)
+            {
+                m_dColorRampSpeed[8, 1] = ((0 - m_iRed[8]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[8, 2] = ((0 - m_iGreen[8]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[8, 3] = ((0 - m_iBlue[8]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 3], 0, m_dColorChangePeroid);
+
+                ShowDebugInfo("**** SetExtraAreaColor(__AREA_7_TOUCHPAD_FOR_CMD__, m_iColorConfig_RGB) ****");
+
+                SetExtraAreaColor(__AREA_7_TOUCHPAD_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 1],
+                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 2],
+                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 3], 0, 0, 0,
+                                                    red_speedvalue, green_speedvalue, blue_speedvalue);
+            }
+
+            /*************************************************************/
+            if (m_iCurrentArea == 7 || m_bFirstTime2RunBreathingMode == true)
+            {
+                m_dColorRampSpeed[7, 1] = ((0 - m_iRed[7]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[7, 2] = ((0 - m_iGreen[7]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[7, 3] = ((0 - m_iBlue[7]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
+
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 3], 0, m_dColorChangePeroid);
+
+                ShowDebugInfo("**** SetExtraAreaColor(__AREA_5_LIGHTBAR_FOR_CMD__, m_iColorConfig_RGB) ****");
+
+                SetExtraAreaColor(__AREA_5_LIGHTBAR_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 1],
+                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 2],
+                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 3], 0, 0, 0,
+                                                    red_speedvalue, green_speedvalue, blue_speedvalue);
+            }
+
+            // These flags are cleared only after every block has had its chance to run, so later
+            // calls resend only the current area.
+            m_bFirstTime2RunBreathingMode = false;
+            m_bSwitchFromKbLocked = false;
+
+            // The mode command goes last, after all the per-area colour and speed commands have
+            // been queued.
+            if (m_iCurrentMode == 3)
+            {
+                Build_And_Send_CMD(65, 3, 0, 0, 0, __USB_COMMAND_DELAY__);
+            }
+            else if (m_iCurrentMode == 8)
+            {
+                Build_And_Send_CMD(65, 8, 0, 0, 0, __USB_COMMAND_DELAY__);
+            }
+        }
+    }
+}
