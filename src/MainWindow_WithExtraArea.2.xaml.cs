@@ -387,6 +387,45 @@ namespace KLM
             }
         }
 
+        /// <summary>
+        /// Runs the method that a mode's button calls: the replay of the saved mode at start-up
+        /// and the pass after a resume from sleep go through it.
+        /// </summary>
+        private void Switch_To_Mode(int mode)
+        {
+            switch (mode)
+            {
+                case __MODE_STD_NORMAL__:
+                    this.m_iSwitch2Mode = __MODE_SWITCH_TO_PREVIOUS_MODE__;
+                    this.STD_Normal_Mode();
+                    break;
+                case __MODE_STD_GAMING__:
+                    this.STD_Gaming_Mode();
+                    break;
+                case __MODE_STD_BREATHING__:
+                    this.STD_Breathing_Mode();
+                    break;
+                case __MODE_STD_AUDIO__:
+                    this.STD_Audio_Mode();
+                    break;
+                case __MODE_STD_WAVE__:
+                    this.STD_Wave_Mode();
+                    break;
+                case __MODE_STD_DUAL_COLOR__:
+                    this.STD_Dual_Color_Mode();
+                    break;
+                case __MODE_IDLE_OFF__:
+                    this.IDLE_Off_Mode();
+                    break;
+                case __MODE_IDLE_BREATHING__:
+                    this.IDLE_Breathing_Mode();
+                    break;
+                case __MODE_IDLE_WAVE__:
+                    this.IDLE_Wave_Mode();
+                    break;
+            }
+        }
+
         private void IDLE_Off_Mode()   //  (7) IDLE OFF Mode
         {
             // Re-entering off mode is skipped unless this is a resume from S3. On resume the whole

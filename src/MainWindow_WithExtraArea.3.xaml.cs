@@ -5,7 +5,8 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Forms;
 using System.Timers;
-using CoreAudioApi;
+using Microsoft.Win32;
+using NAudio.CoreAudioApi;
 using KLM;
 using KLM.Properties;
 
@@ -19,6 +20,62 @@ namespace KLM
         private int m_iModeReadFromHID = 0;
 
         private int m_iLastSTDmode = 1;
+
+        /* Window state */
+        private int m_iCurrentArea = __INVALID_AREA__;
+        private int m_iCurrentMode = 0; /* no mode yet */
+        private int m_iPreviousMode = 0;
+        private int m_iSwitch2Mode = 0;
+        private int m_iLastIDLEmode = __MODE_IDLE_OFF__;
+        private int m_ikeyboardLockedFlag = -1; /* -1 unlocked, 1 locked */
+        private int m_iPreviousArea = __AREA_1_LEFT__;
+        private int m_iBeforeLockedArea = __AREA_1_LEFT__;
+
+        /* Per-area slots: 0 all, 1 left, 2 middle, 3 right, 4 and 5 the dual colours, 6 whole keyboard, 7 light bar, 8 touchpad */
+        private int[] m_iAreaSwitch = new int[9] { 1, 1, 1, 1, 1, 1, 1, 1, 1 };
+        private int[] m_iRed = new int[9];
+        private int[] m_iGreen = new int[9];
+        private int[] m_iBlue = new int[9];
+        private int[,] m_iColorConfig = new int[9, 2];
+        private int[,] m_iRGB = new int[9, 4];
+        private double[,] m_dColorRampSpeed = new double[9, 4];
+        private int[] m_iGlowFlagOf8ColorSwatch = new int[9];
+        private int[,] m_iGlowFlagOf29ColorSwatch = new int[9, 4];
+
+        /* Animated modes, driven by timer_Tick */
+        private double m_dColorChangePeroid = 1.0;
+        private double m_dColorChangeTimesPerSec = 1000.0 / __TIMER_INTERVAL_FOR_OTHER__;
+        private int m_iTimerInterval = __TIMER_INTERVAL_FOR_OTHER__;
+        private int m_iColorChangeStep = 0;
+        private int m_iReverseFlag = 0;
+        private int m_iTimeCounter = 0;
+        private int m_iPause = 500; /* ms */
+        private double[] m_dColorChangeStep4WaveMode = new double[3];
+        private int[] m_iReverseFlage4WaveMode = new int[3];
+        private int[] m_iLastModeReadFromHID = new int[2];
+        private byte[] m_iReadDataBuf = new byte[8];
+
+        private bool m_bStateChangeFlag = false;
+        private bool m_bSendCMDFlag = false;
+        private bool m_bFirstTime2RunWaveMode = true;
+        private bool m_bFirstTime2RunBreathingMode = true;
+        private bool m_bSwitchFromKbLocked = false;
+        private bool m_bInitKbColor = false;
+        private bool m_bIsMinimized_NotSendingAnyCMD = false;
+        private bool m_bIsInitializing_NotSending0x41CMD = false;
+        private bool m_bIsResumingFromS3 = false;
+        private bool m_bEnteredIDLEmode = false;
+        private bool m_bLEDHotkeyMask = false;
+        private bool m_bExistBacklightKeyboardDevice = false;
+
+        private System.Windows.Media.Animation.DoubleAnimation m_Selection;
+        private System.Windows.Media.Animation.DoubleAnimation m_Deselection;
+        private SolidColorBrush m_MyBrush;
+        private System.Windows.Threading.DispatcherTimer m_Timer;
+        private System.Windows.Forms.NotifyIcon m_NotifyIcon;
+        private System.Windows.Window m_DebugWindow = null;
+        private MMDevice device;
+        private HidSharp.HidStream m_HidStream;
 
         /// <summary>
         /// Reads the lighting mode stored in the keyboard controller, adjusts it against the last
@@ -154,6 +211,176 @@ namespace KLM
             return false;
         }
 
+        /*
+         * Keyboard controller: the backlight's USB HID device (vendor 0x1770, product 0xFF00).
+         * Every command is an 8-byte feature report { 0x01, 0x02, cmd, p1, p2, p3, p4, 0xEC }.
+         */
+        private bool Build_And_Send_CMD(long cmd, long p1, long p2, long p3, long p4, int delay)
+        {
+            // Nothing goes out while the window is hidden, and no mode change (0x41) while a
+            // mode method runs STD_Normal_Mode only to repaint.
+            if (m_bIsMinimized_NotSendingAnyCMD || (m_bIsInitializing_NotSending0x41CMD && cmd == __USB_CMD_41__))
+            {
+                return false;
+            }
+
+            byte[] report = { 0x01, 0x02, (byte)cmd, (byte)p1, (byte)p2, (byte)p3, (byte)p4, 0xEC };
+            bool written = false;
+            if (m_HidStream != null)
+            {
+                try
+                {
+                    lock (m_HidStream)
+                    {
+                        m_HidStream.SetFeature(report);
+                    }
+                    written = true;
+                }
+                catch (System.IO.IOException)
+                {
+                }
+                catch (TimeoutException)
+                {
+                }
+            }
+            ShowDebugInfo("CMD " + BitConverter.ToString(report) + (written ? "" : " (not written)"));
+            System.Threading.Thread.Sleep(delay);
+            return written;
+        }
+
+        private void SendCmdWithRetry(long cmd, long p1, long p2, long p3, long p4)
+        {
+            for (int i = 0; i < 3 && !Build_And_Send_CMD(cmd, p1, p2, p3, p4, this.__USB_COMMAND_DELAY__); i++)
+            {
+            }
+        }
+
+        /// <summary>
+        /// An extra area takes three 0x43 reports, as a keyboard zone does, with RGB in place of
+        /// colour and level: sub-id area the start colour, area + 1 the end colour, area + 2 the
+        /// speeds.
+        /// </summary>
+        private void SendCmdWithoutThreadToSetExtraAreaColor(int area, int r1, int g1, int b1, int r2, int g2, int b2, int speed_r, int speed_g, int speed_b)
+        {
+            Build_And_Send_CMD(0x43, area, r1, g1, b1, this.__USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(0x43, area + 1, r2, g2, b2, this.__USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(0x43, area + 2, speed_r, speed_g, speed_b, this.__USB_COMMAND_DELAY__);
+        }
+
+        private void SetExtraAreaColor(int area, int r1, int g1, int b1, int r2, int g2, int b2, int speed_r, int speed_g, int speed_b)
+        {
+            System.Threading.Tasks.Task.Run(() => SendCmdWithoutThreadToSetExtraAreaColor(area, r1, g1, b1, r2, g2, b2, speed_r, speed_g, speed_b));
+        }
+
+        private void SetExtraAreaColor_SingleColor(int area, int r, int g, int b)
+        {
+            SetExtraAreaColor(area, r, g, b, r, g, b, 0, 0, 0);
+        }
+
+        /// <summary>
+        /// Sends the request report, then reads the feature report back into m_iReadDataBuf: byte
+        /// 0 the report id, byte 1 the mode. With no device the buffer stays as it was.
+        /// </summary>
+        private void ReadDataBufFromHID(int cmd, int p1)
+        {
+            if (m_HidStream == null)
+            {
+                ShowDebugInfo("Read 0x" + cmd.ToString("X2") + " (no device)");
+                return;
+            }
+            try
+            {
+                lock (m_HidStream)
+                {
+                    m_HidStream.SetFeature(new byte[] { 0x01, 0x02, (byte)cmd, (byte)p1, 0, 0, 0, 0xEC });
+                    m_iReadDataBuf[0] = 0x01;
+                    m_HidStream.GetFeature(m_iReadDataBuf);
+                }
+                ShowDebugInfo("Read " + BitConverter.ToString(m_iReadDataBuf));
+            }
+            catch (System.IO.IOException)
+            {
+            }
+            catch (TimeoutException)
+            {
+            }
+        }
+
+        private void ShowDebugInfo(string text)
+        {
+            System.Diagnostics.Debug.WriteLine(text);
+        }
+
+        /* Settings */
+        private void Setting_Change_Current_Mode(int mode)
+        {
+            this.m_iPreviousMode = this.m_iCurrentMode;
+            this.m_iCurrentMode = mode;
+            Properties.Settings.Default.CurrentMode = mode;
+            Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// The settings' name of an area's colour and level, or null for an area that has none.
+        /// </summary>
+        private string Setting_Name_Of_Area(int area)
+        {
+            string[] names = { null, "LeftArea", "MiddleArea", "RightArea", "ColorBall07Area", "ColorBall123Area", "WholeArea", "LightbarArea", "TouchpadArea" };
+            return area > 0 && area < names.Length ? names[area] : null;
+        }
+
+        private void Setting_Save_to_Global_Variable(int area)
+        {
+            this.m_iRGB[area, __RGB_RED_INDEX__] = this.m_iRed[area];
+            this.m_iRGB[area, __RGB_GREEN_INDEX__] = this.m_iGreen[area];
+            this.m_iRGB[area, __RGB_BLUE_INDEX__] = this.m_iBlue[area];
+
+            string name = Setting_Name_Of_Area(area);
+            if (name != null)
+            {
+                Properties.Settings.Default[name + "_Color"] = this.m_iColorConfig[area, __CONFIG_COLOR__];
+                Properties.Settings.Default[name + "_Level"] = this.m_iColorConfig[area, __CONFIG_LEVEL__];
+            }
+            // The touchpad and light bar also keep the RGB they are painted with.
+            if (area == __AREA_8_LIGHTBAR__ || area == __AREA_7_TOUCHPAD__)
+            {
+                Properties.Settings.Default[name + "Color_R"] = this.m_iRed[area];
+                Properties.Settings.Default[name + "Color_G"] = this.m_iGreen[area];
+                Properties.Settings.Default[name + "Color_B"] = this.m_iBlue[area];
+            }
+            Properties.Settings.Default.Save();
+        }
+
+        private void Setting_Read_From_Global_Variable(int area)
+        {
+            string name = Setting_Name_Of_Area(area);
+            if (name == null)
+            {
+                return;
+            }
+            int color = (int)Properties.Settings.Default[name + "_Color"];
+            int level = (int)Properties.Settings.Default[name + "_Level"];
+            this.m_iColorConfig[area, __CONFIG_COLOR__] = color;
+            this.m_iColorConfig[area, __CONFIG_LEVEL__] = level;
+            this.m_iRed[area] = this.m_iRGB[area, __RGB_RED_INDEX__] = __COLOR_INDEX_TABLE_FOR_ON_SCREEN_DISPLAY__[color, level, 1];
+            this.m_iGreen[area] = this.m_iRGB[area, __RGB_GREEN_INDEX__] = __COLOR_INDEX_TABLE_FOR_ON_SCREEN_DISPLAY__[color, level, 2];
+            this.m_iBlue[area] = this.m_iRGB[area, __RGB_BLUE_INDEX__] = __COLOR_INDEX_TABLE_FOR_ON_SCREEN_DISPLAY__[color, level, 3];
+        }
+
+        /// <summary>
+        /// Writes the user settings file when it does not exist yet, then syncs with the mode the
+        /// keyboard holds: while the window was hidden its own hotkey may have changed it.
+        /// </summary>
+        private void Setting_Check_If_Exists()
+        {
+            string path = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
+            if (!System.IO.File.Exists(path))
+            {
+                Properties.Settings.Default.Save();
+            }
+            Sync_With_LED();
+        }
+
         private void close_btn_MouseEnter(System.Object sender, System.Windows.Input.MouseEventArgs e)
         {
         }
@@ -249,6 +476,20 @@ namespace KLM
             // example, a work area 1366 wide and a window 800 wide give Left = 283.
             this.Left = (rc.Width - this.ActualWidth) / 2;
             this.Top = (rc.Height - this.ActualHeight) / 2;
+        }
+
+        /// <summary>
+        /// After a resume from sleep the current mode's method runs again with
+        /// m_bIsResumingFromS3 set: each method's comments tell what it does in that pass.
+        /// </summary>
+        private void SystemEvents_PowerModeChanged(object sender, PowerModeChangedEventArgs e)
+        {
+            if (e.Mode == PowerModes.Resume)
+            {
+                this.m_bIsResumingFromS3 = true;
+                Switch_To_Mode(this.m_iCurrentMode);
+                this.m_bIsResumingFromS3 = false;
+            }
         }
 
         private void Window_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)

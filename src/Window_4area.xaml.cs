@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.ServiceProcess;
 using System.Security.Principal;
 using System.IO.Ports;
-using CoreAudioApi;
+using NAudio.CoreAudioApi;
 
 namespace KLM
 {
@@ -51,6 +51,43 @@ namespace KLM
             }
         }
 
+        /// <summary>
+        /// Paints a keyboard zone with the background colour. m_iRGB and the working colour
+        /// arrays keep the zone's colour, so turning it on again restores it.
+        /// </summary>
+        private void UI_Turn_Off_Selected_Area_Color(Int32 select_area)
+        {
+            System.Windows.Media.Color background = System.Windows.Media.Color.FromArgb(255, __BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
+            m_MyBrush = new System.Windows.Media.SolidColorBrush(background);
+
+            switch (select_area)
+            {
+                case 1: //left
+                    left_color.Color = background;
+                    left_middle_color.Color = background;
+                    colorball_left_1.Fill = m_MyBrush;
+
+                    if (m_iCurrentMode == 1 || m_iCurrentMode == 3 || m_iCurrentMode == 6 || m_iCurrentMode == 8)
+                    {
+                        UI_Change_Logo_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
+                    }
+
+                    break;
+
+                case 2: //middle
+                    middle_left_color.Color = background;
+                    middle_right_color.Color = background;
+                    colorball_middle.Fill = m_MyBrush;
+                    break;
+
+                case 3: //right
+                    right_middle_color.Color = background;
+                    right_color.Color = background;
+                    colorball_right_1.Fill = m_MyBrush;
+                    break;
+            }
+        }
+
         private void Send_CMD_To_Turn_Off_Selected_Area_Color(Int32 select_area)
         {
             // Nothing is sent in modes 2 and 7 or while keyboard colours are still being set up.
@@ -71,6 +108,38 @@ namespace KLM
                 {
                     Build_And_Send_CMD(65, m_iCurrentMode, 0, 0, 0, __USB_COMMAND_DELAY__);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Starts the LED in the current mode: each mode's init method sends its own commands.
+        /// Gaming, audio and idle off need only their mode command.
+        /// </summary>
+        private void Send_CMD_To_Start_LED_Color(Int32 select_area)
+        {
+            switch (m_iCurrentMode)
+            {
+                case __MODE_STD_NORMAL__:
+                    Normal_Mode_Init_And_Send_CMD(select_area);
+                    break;
+
+                case __MODE_STD_BREATHING__:
+                case __MODE_IDLE_BREATHING__:
+                    Breathing_Mode_Init_And_Send_CMD();
+                    break;
+
+                case __MODE_STD_WAVE__:
+                case __MODE_IDLE_WAVE__:
+                    Wave_Mode_Init_And_Send_CMD();
+                    break;
+
+                case __MODE_STD_DUAL_COLOR__:
+                    Dual_Color_Mode_Init_And_Send_CMD();
+                    break;
+
+                default:
+                    Build_And_Send_CMD(__CMD_MODE_CHANGE__, m_iCurrentMode, 0, 0, 0, __USB_COMMAND_DELAY__);
+                    break;
             }
         }
 
@@ -141,6 +210,92 @@ namespace KLM
                     m_MyBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue));
                     colorball_right_1.Fill = m_MyBrush;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Paints an area from m_iRed, m_iGreen and m_iBlue and sends a keyboard zone its colour.
+        /// The whole keyboard (6) gives its colour to zones 1 to 3; the dual colours (4, 5) paint
+        /// the colour ball; the light bar (7) and touchpad (8) are painted only.
+        /// </summary>
+        private void UI_Apply_Color_Change_And_Send_CMD_To_Set_LED_Color(Int32 select_area)
+        {
+            System.Windows.Media.Color color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
+
+            switch (select_area)
+            {
+                case 1:
+                    UI_Change_Left_Area_Color(m_iRed[1], m_iGreen[1], m_iBlue[1]);
+                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, 1, m_iColorConfig[1, 0], m_iColorConfig[1, 1], 0, __USB_COMMAND_DELAY__);
+                    break;
+
+                case 2:
+                    UI_Change_Middle_Area_Color(m_iRed[2], m_iGreen[2], m_iBlue[2]);
+                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, 2, m_iColorConfig[2, 0], m_iColorConfig[2, 1], 0, __USB_COMMAND_DELAY__);
+                    break;
+
+                case 3:
+                    UI_Change_Right_Area_Color(m_iRed[3], m_iGreen[3], m_iBlue[3]);
+                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, 3, m_iColorConfig[3, 0], m_iColorConfig[3, 1], 0, __USB_COMMAND_DELAY__);
+                    break;
+
+                case 4:
+                    dual_colorball_gradient_left_left.Color = color;
+                    dual_colorball_gradient_left_middle_left.Color = color;
+                    break;
+
+                case 5:
+                    dual_colorball_gradient_left_middle_right.Color = color;
+                    dual_colorball_gradient_left_right.Color = color;
+                    dual_colorball_right_right.Color = color;
+                    break;
+
+                case 6:
+                    for (int area = 1; area <= 3; area++)
+                    {
+                        m_iRed[area] = m_iRed[6];
+                        m_iGreen[area] = m_iGreen[6];
+                        m_iBlue[area] = m_iBlue[6];
+                        Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, area, m_iColorConfig[6, 0], m_iColorConfig[6, 1], 0, __USB_COMMAND_DELAY__);
+                    }
+                    UI_Change_Left_Area_Color(m_iRed[6], m_iGreen[6], m_iBlue[6]);
+                    UI_Change_Middle_Area_Color(m_iRed[6], m_iGreen[6], m_iBlue[6]);
+                    UI_Change_Right_Area_Color(m_iRed[6], m_iGreen[6], m_iBlue[6]);
+                    break;
+
+                case 7:
+                    UI_Change_Lightbar_Area_Color(m_iRed[7], m_iGreen[7], m_iBlue[7]);
+                    break;
+
+                case 8:
+                    UI_Change_Touchpad_Area_Color(m_iRed[8], m_iGreen[8], m_iBlue[8]);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Takes a colour and level for an area: its on-screen RGB from the display table and
+        /// its colour and level into m_iColorConfig. For the focused area the old swatch glow
+        /// goes out and the new one lights, on the 29-colour board in normal mode and on the
+        /// 8-colour swatch otherwise. Setting_Save_to_Global_Variable stores it.
+        /// </summary>
+        private void UI_Choose_Color_From_Index_Table_And_Save_Setting(int color, int level, Int32 select_area)
+        {
+            bool focused = select_area == m_iCurrentArea;
+            if (focused)
+            {
+                UI_Animation_Deselected_Swatch(m_iColorConfig[select_area, __CONFIG_COLOR__], m_iColorConfig[select_area, __CONFIG_LEVEL__]);
+            }
+
+            m_iRed[select_area] = __COLOR_INDEX_TABLE_FOR_ON_SCREEN_DISPLAY__[color, level, 1];
+            m_iGreen[select_area] = __COLOR_INDEX_TABLE_FOR_ON_SCREEN_DISPLAY__[color, level, 2];
+            m_iBlue[select_area] = __COLOR_INDEX_TABLE_FOR_ON_SCREEN_DISPLAY__[color, level, 3];
+            m_iColorConfig[select_area, __CONFIG_COLOR__] = color;
+            m_iColorConfig[select_area, __CONFIG_LEVEL__] = level;
+
+            if (focused)
+            {
+                UI_Animation_Selected_Swatch(color, level);
             }
         }
 
