@@ -239,9 +239,6 @@ namespace KLM
                 catch (System.IO.IOException)
                 {
                 }
-                catch (TimeoutException)
-                {
-                }
             }
             ShowDebugInfo("CMD " + BitConverter.ToString(report) + (written ? "" : " (not written)"));
             System.Threading.Thread.Sleep(delay);
@@ -250,8 +247,12 @@ namespace KLM
 
         private void SendCmdWithRetry(long cmd, long p1, long p2, long p3, long p4)
         {
-            for (int i = 0; i < 3 && !Build_And_Send_CMD(cmd, p1, p2, p3, p4, this.__USB_COMMAND_DELAY__); i++)
+            for (int i = 0; i < 3; i++)
             {
+                if (Build_And_Send_CMD(cmd, p1, p2, p3, p4, this.__USB_COMMAND_DELAY__))
+                {
+                    return;
+                }
             }
         }
 
@@ -299,9 +300,6 @@ namespace KLM
                 ShowDebugInfo("Read " + BitConverter.ToString(m_iReadDataBuf));
             }
             catch (System.IO.IOException)
-            {
-            }
-            catch (TimeoutException)
             {
             }
         }
