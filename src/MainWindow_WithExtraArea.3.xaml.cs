@@ -478,15 +478,20 @@ namespace KLM
 
         /// <summary>
         /// After a resume from sleep the current mode's method runs again with
-        /// m_bIsResumingFromS3 set: each method's comments tell what it does in that pass.
+        /// m_bIsResumingFromS3 set: each method's comments tell what it does in that pass. As in
+        /// Sync_With_LED, the reports go out even while the window is hidden, and the hidden
+        /// state is restored afterwards.
         /// </summary>
         private void SystemEvents_PowerModeChanged(object sender, PowerModeChangedEventArgs e)
         {
             if (e.Mode == PowerModes.Resume)
             {
+                bool isMinimized = this.m_bIsMinimized_NotSendingAnyCMD;
+                this.m_bIsMinimized_NotSendingAnyCMD = false;
                 this.m_bIsResumingFromS3 = true;
                 Switch_To_Mode(this.m_iCurrentMode);
                 this.m_bIsResumingFromS3 = false;
+                this.m_bIsMinimized_NotSendingAnyCMD = isMinimized;
             }
         }
 
