@@ -271,6 +271,15 @@ namespace KLM
                     UI_Change_Touchpad_Area_Color(m_iRed[8], m_iGreen[8], m_iBlue[8]);
                     break;
             }
+
+            // In normal mode the logo LED follows the left zone (or the whole keyboard), as on screen.
+            if (m_iCurrentMode == __MODE_STD_NORMAL__ && (select_area == 1 || select_area == 6))
+            {
+                ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, m_iColorConfig_RGB) ****");
+                SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, 0], m_iColorConfig[select_area, 1], 1],
+                                                __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, 0], m_iColorConfig[select_area, 1], 2],
+                                                __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, 0], m_iColorConfig[select_area, 1], 3]);
+            }
         }
 
         /// <summary>
