@@ -470,10 +470,10 @@ namespace KLM
             }
 
             System.Windows.Rect rc = System.Windows.SystemParameters.WorkArea;
-            // The centre is worked out from the work area's size only, without its offset. For
-            // example, a work area 1366 wide and a window 800 wide give Left = 283.
-            this.Left = (rc.Width - this.ActualWidth) / 2;
-            this.Top = (rc.Height - this.ActualHeight) / 2;
+            // The centre is worked out from the work area's offset and size. For example, a work
+            // area 1366 wide at Left 40 and a window 800 wide give Left = 323.
+            this.Left = rc.Left + (rc.Width - this.ActualWidth) / 2;
+            this.Top = rc.Top + (rc.Height - this.ActualHeight) / 2;
         }
 
         /// <summary>
