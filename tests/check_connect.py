@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """The project's check: the view's compiled Connect must equal the one in the code.
 
-src/MainWindow_WithExtraArea.4.xaml.cs holds the Connect method that wires the main window's
+src/MainWindow_WithExtraArea.Connect.xaml.cs holds the Connect method that wires the main window's
 elements to their fields and handlers. The build's markup compiler writes its own Connect from
 src/MainWindow_WithExtraArea.xaml into obj/.../MainWindow_WithExtraArea.g.cs (not compiled).
 Both are read as a list of (id, field, type, events), namespaces aside; the first difference is
@@ -48,7 +48,7 @@ def connections(text):
 
 
 def main():
-    written = os.path.join(ROOT, 'src', 'MainWindow_WithExtraArea.4.xaml.cs')
+    written = os.path.join(ROOT, 'src', 'MainWindow_WithExtraArea.Connect.xaml.cs')
     generated = glob.glob(os.path.join(ROOT, 'obj', '**', 'MainWindow_WithExtraArea.g.cs'), recursive=True)
     if not generated:
         print('no MainWindow_WithExtraArea.g.cs under obj/: run `dotnet build KLM.csproj` first')
@@ -62,7 +62,7 @@ def main():
         g = got[i] if i < len(got) else None
         if w != g:
             print('Connect differs at position %d:' % (i + 1))
-            print('  in .4.xaml.cs: %s' % (w,))
+            print('  in .Connect.xaml.cs: %s' % (w,))
             print('  from the XAML: %s' % (g,))
             print('0 passed, 1 failed')
             return 1
