@@ -340,7 +340,7 @@ namespace KLM
                 Properties.Settings.Default[name + "_Level"] = this.m_iColorConfig[area, __CONFIG_LEVEL__];
             }
             // The touchpad and light bar also keep the RGB they are painted with.
-            if (area == __AREA_8_LIGHTBAR__ || area == __AREA_7_TOUCHPAD__)
+            if (area == __AREA_7_LIGHTBAR__ || area == __AREA_8_TOUCHPAD__)
             {
                 Properties.Settings.Default[name + "Color_R"] = this.m_iRed[area];
                 Properties.Settings.Default[name + "Color_G"] = this.m_iGreen[area];

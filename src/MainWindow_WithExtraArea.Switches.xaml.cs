@@ -824,7 +824,7 @@ namespace KLM
         private void UI_Move_Focus_To_Area_Other_Than_Selected_Area(int area_off)
         {
             // Focus moves only if the zone being turned off currently has it. The order of
-            // preference is left, middle, right, area 8, area 7, then the all-area.
+            // preference is left, middle, right, touchpad, light bar, then the all-area.
             if (this.m_iCurrentArea == area_off)
             {
                 if (this.m_iAreaSwitch[__AREA_1_LEFT__] > 0)
@@ -833,10 +833,10 @@ namespace KLM
                     this.UI_Focus_To_Selected_Area(__AREA_2_MIDDLE__);
                 else if (this.m_iAreaSwitch[__AREA_3_RIGHT__] > 0)
                     this.UI_Focus_To_Selected_Area(__AREA_3_RIGHT__);
-                else if (this.m_iAreaSwitch[__AREA_8_BOTTOM_SPECIAL_TEXT__] > 0)
-                    this.UI_Focus_To_Selected_Area(__AREA_8_BOTTOM_SPECIAL_TEXT__);
-                else if (this.m_iAreaSwitch[7] > 0)
-                    this.UI_Focus_To_Selected_Area(7);
+                else if (this.m_iAreaSwitch[__AREA_8_TOUCHPAD__] > 0)
+                    this.UI_Focus_To_Selected_Area(__AREA_8_TOUCHPAD__);
+                else if (this.m_iAreaSwitch[__AREA_7_LIGHTBAR__] > 0)
+                    this.UI_Focus_To_Selected_Area(__AREA_7_LIGHTBAR__);
                 else
                     this.UI_Focus_To_Selected_Area(__AREA_0_ALL__);
             }
