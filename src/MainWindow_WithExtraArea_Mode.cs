@@ -105,7 +105,7 @@ namespace KLM
             int savedColorSpeedValue;
 
             // Computer the ramp speed per seconds
-            if (m_iCurrentArea == (int)ENUM_CURRENT_AREA.CURRENT_AREA_LEFT || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != (int)ENUM_CURRENT_AREA.CURRENT_AREA_4ZONE)) || m_bSwitchFromKbLocked || m_iPreviousMode == (int)ENUM_MODE_STATED.MODE_SPECIAL_STATE_KBLOCKED || m_iPreviousMode == (int)ENUM_MODE_STATED.MODE_2)
+            if (m_iCurrentArea == __AREA_1_LEFT__ || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != __AREA_1__2__3_MAIN__)) || m_bSwitchFromKbLocked || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
             {
                 // Per-tick speed that takes the base colour to 0 over one period: (0 - base) /
                 // period / ticks per second. With red 255, a period of 3 and 20 ticks per second,
@@ -138,7 +138,7 @@ namespace KLM
 
             // This is the same rule as for the left zone. The middle zone uses slot 2 and
             // sub-commands 0x4 to 0x6.
-            if (m_iCurrentArea == (int)ENUM_CURRENT_AREA.CURRENT_AREA_MIDDLE || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != (int)ENUM_CURRENT_AREA.CURRENT_AREA_4ZONE)) || m_bSwitchFromKbLocked || m_iPreviousMode == (int)ENUM_MODE_STATED.MODE_SPECIAL_STATE_KBLOCKED || m_iPreviousMode == (int)ENUM_MODE_STATED.MODE_2)
+            if (m_iCurrentArea == __AREA_2_MIDDLE__ || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != __AREA_1__2__3_MAIN__)) || m_bSwitchFromKbLocked || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
             {
                 m_dColorRampSpeed[2, 1] = (double)(0 - m_iRed[2]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[2, 2] = (double)(0 - m_iGreen[2]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
@@ -162,7 +162,7 @@ namespace KLM
 
             // This is the same rule as for the left zone. The right zone uses slot 3 and
             // sub-commands 0x7 to 0x9.
-            if (m_iCurrentArea == (int)ENUM_CURRENT_AREA.CURRENT_AREA_RIGHT || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != (int)ENUM_CURRENT_AREA.CURRENT_AREA_4ZONE)) || m_bSwitchFromKbLocked || m_iPreviousMode == (int)ENUM_MODE_STATED.MODE_SPECIAL_STATE_KBLOCKED || m_iPreviousMode == (int)ENUM_MODE_STATED.MODE_2)
+            if (m_iCurrentArea == __AREA_3_RIGHT__ || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != __AREA_1__2__3_MAIN__)) || m_bSwitchFromKbLocked || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
             {
                 m_dColorRampSpeed[3, 1] = (double)(0 - m_iRed[3]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[3, 2] = (double)(0 - m_iGreen[3]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
@@ -185,7 +185,7 @@ namespace KLM
             }
             // In 4-zone mode, the shared slot 6 colour is sent to all three zone command groups,
             // 0x1 to 0x9, with identical speeds, so the hardware treats the keyboard as one zone.
-            if (m_iCurrentArea == (int)ENUM_CURRENT_AREA.CURRENT_AREA_4ZONE)
+            if (m_iCurrentArea == __AREA_1__2__3_MAIN__)
             {
                 m_dColorRampSpeed[6, 1] = (double)(0 - m_iRed[6]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[6, 2] = (double)(0 - m_iGreen[6]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
@@ -223,11 +223,11 @@ namespace KLM
             m_bSwitchFromKbLocked = false;
 
             // Send the asic mode command
-            if (m_iCurrentMode == (int)ENUM_MODE_STATED.MODE_5)
+            if (m_iCurrentMode == __MODE_STD_WAVE__)
             {
                 Build_And_Send_CMD(0x41, 0x5, 0, 0, 0, __USB_COMMAND_DELAY__);
             }
-            else if (m_iCurrentMode == (int)ENUM_MODE_STATED.MODE_9)
+            else if (m_iCurrentMode == __MODE_IDLE_WAVE__)
             {
                 Build_And_Send_CMD(0x41, 0x9, 0, 0, 0, __USB_COMMAND_DELAY__);
             }
