@@ -219,7 +219,7 @@ namespace KLM
         {
             // Nothing goes out while the window is hidden, and no mode change (0x41) while a
             // mode method runs STD_Normal_Mode only to repaint.
-            if (m_bIsMinimized_NotSendingAnyCMD || (m_bIsInitializing_NotSending0x41CMD && cmd == __USB_CMD_41__))
+            if (m_bIsMinimized_NotSendingAnyCMD || (m_bIsInitializing_NotSending0x41CMD && cmd == __CMD_MODE_CHANGE__))
             {
                 return false;
             }

@@ -461,7 +461,7 @@ namespace KLM
                 this.UI_Change_to_8_Color_Swatch();
 
                 // The mode change is sent explicitly with command 0x41 for the all-area.
-                this.Build_And_Send_CMD(__USB_CMD_41__, (uint)__MODE_IDLE_OFF__, __AREA_0_ALL__, 0, 0, __USB_COMMAND_DELAY__);
+                this.Build_And_Send_CMD(__CMD_MODE_CHANGE__, __MODE_IDLE_OFF__, __AREA_0_ALL__, 0, 0, __USB_COMMAND_DELAY__);
                 this.ShowDebugInfo("Switched to __MODE_IDLE_OFF__");
             }
             // The resume flag is cleared whether or not the mode was re-applied, so only one call
@@ -766,7 +766,7 @@ namespace KLM
                     // idle-off and only when m_bInitKbColor is false.
                     if (this.m_iCurrentMode != __MODE_IDLE_OFF__ && this.m_bInitKbColor == false)
                     {
-                        this.Build_And_Send_CMD(__USB_CMD_41__, (uint)this.m_iCurrentMode, 0, 0, (UInt32)0, __USB_COMMAND_DELAY__);
+                        this.Build_And_Send_CMD(__CMD_MODE_CHANGE__, this.m_iCurrentMode, 0, 0, 0, __USB_COMMAND_DELAY__);
                     }
                     this.UI_Focus_To_Selected_Area(__AREA_0_ALL__);
                 }
