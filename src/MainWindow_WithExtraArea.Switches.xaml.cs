@@ -46,7 +46,7 @@ namespace KLM
             }
 
             // 暫存當前燈光顏色
-            if (this.m_iCurrentArea != 4 && this.m_iCurrentArea != 5 && this.m_iCurrentArea != 6 && this.m_iCurrentArea != 0)
+            if (this.m_iCurrentArea != __AREA_4_COLORBALL_07__ && this.m_iCurrentArea != __AREA_5_COLORBALL_123__ && this.m_iCurrentArea != __AREA_6_LOGO__ && this.m_iCurrentArea != __AREA_0_ALL__)
             {
                 // m_iPreviousArea only records areas other than 0, 4, 5 and 6. Later, in the
                 // locked/unlocked branches of the other modes, focus returns here, so it must
@@ -82,8 +82,8 @@ namespace KLM
 
             // Touchpad and lightbar take the first dual colour, which sits in slot 4 of the colour
             // arrays. Slot 5 holds the second colour.
-            this.UI_Change_Touchpad_Area_Color(this.m_iRed[4], this.m_iGreen[4], this.m_iBlue[4]);
-            this.UI_Change_Lightbar_Area_Color(this.m_iRed[4], this.m_iGreen[4], this.m_iBlue[4]);
+            this.UI_Change_Touchpad_Area_Color(this.m_iRed[__AREA_4_COLORBALL_07__], this.m_iGreen[__AREA_4_COLORBALL_07__], this.m_iBlue[__AREA_4_COLORBALL_07__]);
+            this.UI_Change_Lightbar_Area_Color(this.m_iRed[__AREA_4_COLORBALL_07__], this.m_iGreen[__AREA_4_COLORBALL_07__], this.m_iBlue[__AREA_4_COLORBALL_07__]);
 
             // In this mode the colour change period is 2.0, compared with 1.0 for breathing, 6.0
             // for idle wave and a named constant for standard wave.
@@ -94,19 +94,19 @@ namespace KLM
 
             // set start up colors
             this.dual_colorball_gradient_left_left.Color = Color.FromArgb(
-                255, (byte)this.m_iRed[4], (byte)this.m_iGreen[4], (byte)this.m_iBlue[4]);
+                255, (byte)this.m_iRed[__AREA_4_COLORBALL_07__], (byte)this.m_iGreen[__AREA_4_COLORBALL_07__], (byte)this.m_iBlue[__AREA_4_COLORBALL_07__]);
             // The two left stops of the gradient use colour slot 4 and the two right stops use
             // slot 5. Together they preview the two colours in the dual-colour ball.
             this.dual_colorball_gradient_left_middle_left.Color = Color.FromArgb(
-                255, (byte)this.m_iRed[4], (byte)this.m_iGreen[4], (byte)this.m_iBlue[4]);
+                255, (byte)this.m_iRed[__AREA_4_COLORBALL_07__], (byte)this.m_iGreen[__AREA_4_COLORBALL_07__], (byte)this.m_iBlue[__AREA_4_COLORBALL_07__]);
 
             this.dual_colorball_gradient_left_middle_right.Color = Color.FromArgb(
-                255, (byte)this.m_iRed[5], (byte)this.m_iGreen[5], (byte)this.m_iBlue[5]);
+                255, (byte)this.m_iRed[__AREA_5_COLORBALL_123__], (byte)this.m_iGreen[__AREA_5_COLORBALL_123__], (byte)this.m_iBlue[__AREA_5_COLORBALL_123__]);
             this.dual_colorball_gradient_left_right.Color = Color.FromArgb(
-                255, (byte)this.m_iRed[5], (byte)this.m_iGreen[5], (byte)this.m_iBlue[5]);
+                255, (byte)this.m_iRed[__AREA_5_COLORBALL_123__], (byte)this.m_iGreen[__AREA_5_COLORBALL_123__], (byte)this.m_iBlue[__AREA_5_COLORBALL_123__]);
 
             // Actual Sync => 套用顏色於鍵盤上
-            this.UI_Focus_To_Selected_Area(4);
+            this.UI_Focus_To_Selected_Area(__AREA_4_COLORBALL_07__);
             // Focus is moved to area 4 first, so m_iCurrentArea is 4 when the set and start
             // commands below are built.
             this.UI_Apply_Color_Change_And_Send_CMD_To_Set_LED_Color(this.m_iCurrentArea);
@@ -141,7 +141,7 @@ namespace KLM
             }
 
             // 暫存當前燈光顏色
-            if (this.m_iCurrentArea != 4 && this.m_iCurrentArea != 5 && this.m_iCurrentArea != 6 && this.m_iCurrentArea != 0)
+            if (this.m_iCurrentArea != __AREA_4_COLORBALL_07__ && this.m_iCurrentArea != __AREA_5_COLORBALL_123__ && this.m_iCurrentArea != __AREA_6_LOGO__ && this.m_iCurrentArea != __AREA_0_ALL__)
             {
                 this.m_iPreviousArea = this.m_iCurrentArea;
             }
@@ -167,19 +167,17 @@ namespace KLM
             this.m_dColorChangePeroid = __COLOR_CHANGE_PEROID_OF_STD_WAVE__;
 
             // turn off touchpad, lightbar and logo area
-            this.UI_Change_Touchpad_Area_Color(35, 25, 22);
-            this.UI_Change_Lightbar_Area_Color(35, 25, 22);
-            this.UI_Change_Logo_Area_Color(35, 25, 22);
+            this.UI_Change_Touchpad_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
+            this.UI_Change_Lightbar_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
+            this.UI_Change_Logo_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
             this.ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_7_TOUCHPAD_FOR_CMD__, BLACK) ****");
             this.SetExtraAreaColor_SingleColor(__AREA_7_TOUCHPAD_FOR_CMD__, 0x00, 0x00, 0x00);
 
             this.ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_5_LIGHTBAR_FOR_CMD__, BLACK) ****");
-            // Lightbar and logo are sent with the literal area numbers 13 and 10, while the
-            // touchpad uses a named constant. The debug text names the matching constants.
-            this.SetExtraAreaColor_SingleColor(13, 0x00, 0x00, 0x00);
+            this.SetExtraAreaColor_SingleColor(__AREA_5_LIGHTBAR_FOR_CMD__, 0x00, 0x00, 0x00);
 
             this.ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, BLACK) ****");
-            this.SetExtraAreaColor_SingleColor(10, 0x00, 0x00, 0x00);
+            this.SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, 0x00, 0x00, 0x00);
 
             // Actual Sync => Change mode
             this.Setting_Change_Current_Mode(__MODE_STD_WAVE__);
@@ -222,7 +220,7 @@ namespace KLM
             }
 
             // 暫存當前燈光顏色
-            if (this.m_iCurrentArea != 4 && this.m_iCurrentArea != 5 && this.m_iCurrentArea != 6 && this.m_iCurrentArea != 0)
+            if (this.m_iCurrentArea != __AREA_4_COLORBALL_07__ && this.m_iCurrentArea != __AREA_5_COLORBALL_123__ && this.m_iCurrentArea != __AREA_6_LOGO__ && this.m_iCurrentArea != __AREA_0_ALL__)
             {
                 this.m_iPreviousArea = this.m_iCurrentArea;
             }
@@ -303,7 +301,7 @@ namespace KLM
         {
             // Mode numbers 7 and above are idle modes. Pressing the standard-mode button while
             // already in a standard mode does nothing.
-            if (this.m_iCurrentMode >= 7)  //  IDLE modes
+            if (this.m_iCurrentMode >= __MODE_IDLE_OFF__)  //  IDLE modes
             {
                 this.UI_Change_To_STD_Mode_Button();
 
@@ -355,7 +353,7 @@ namespace KLM
 
             // Only a move from a standard mode (below 7) switches anything. Pressing the button
             // again in an idle mode does nothing.
-            if (this.m_iCurrentMode < 7)
+            if (this.m_iCurrentMode < __MODE_IDLE_OFF__)
             {
                 this.UI_Change_To_IDLE_Mode_Button();
 
@@ -437,15 +435,15 @@ namespace KLM
                 
                 // USB Commnd => Turn off all switch of all area and remove all color swatch
                 // 關閉省電模式 等於低亮度
-                this.UI_Change_Touchpad_Area_Color(35, 25, 22); // Turn off Touchpad of USB command
-                this.UI_Change_Lightbar_Area_Color(35, 25, 22); // Turn off Lightbar of USB Command
-                this.UI_Change_Logo_Area_Color(35, 25, 22);
+                this.UI_Change_Touchpad_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__); // Turn off Touchpad of USB command
+                this.UI_Change_Lightbar_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__); // Turn off Lightbar of USB Command
+                this.UI_Change_Logo_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
 
                 // Actual Sync => Change mode
                 this.Setting_Change_Current_Mode(__MODE_IDLE_OFF__);
 
                 // memory the area before entered idle mode
-                if (this.m_iCurrentArea > 3)
+                if (this.m_iCurrentArea > __AREA_3_RIGHT__)
                 {
                     this.m_iPreviousArea = __AREA_1_LEFT__;
                 }
@@ -497,25 +495,25 @@ namespace KLM
             else
             {
                 // turn off touchpad, lightbar and logo area
-                this.UI_Change_Touchpad_Area_Color(35, 25, 22); // change all of Touchpad of USB command
-                this.UI_Change_Lightbar_Area_Color(35, 25, 22); // change all of Lightbar of USB Command
-                this.UI_Change_Logo_Area_Color(35, 25, 22); // change all of Logo of USB Command
+                this.UI_Change_Touchpad_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__); // change all of Touchpad of USB command
+                this.UI_Change_Lightbar_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__); // change all of Lightbar of USB Command
+                this.UI_Change_Logo_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__); // change all of Logo of USB Command
 
                 this.ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_7_TOUCHPAD_FOR_CMD__, BLACK) ****");
                 this.SetExtraAreaColor_SingleColor(__AREA_7_TOUCHPAD_FOR_CMD__, 0x00, 0x00, 0x00);
 
                 this.ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_5_LIGHTBAR_FOR_CMD__, BLACK) ****");
-                this.SetExtraAreaColor_SingleColor(13, 0x00, 0x00, 0x00);
+                this.SetExtraAreaColor_SingleColor(__AREA_5_LIGHTBAR_FOR_CMD__, 0x00, 0x00, 0x00);
 
                 this.ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, BLACK) ****");
-                this.SetExtraAreaColor_SingleColor(10, 0x00, 0x00, 0x00);
+                this.SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, 0x00, 0x00, 0x00);
 
                 this.m_iSwitch2Mode = __MODE_IDLE_WAVE__;
                 // Tells the wave logic that this is its first run after entering the mode.
                 this.m_bFirstTime2RunWaveMode = true;
 
                 // 暫存當前燈光顏色
-                if (this.m_iCurrentArea != 4 && this.m_iCurrentArea != 5 && this.m_iCurrentArea != 6 && this.m_iCurrentArea != 0)
+                if (this.m_iCurrentArea != __AREA_4_COLORBALL_07__ && this.m_iCurrentArea != __AREA_5_COLORBALL_123__ && this.m_iCurrentArea != __AREA_6_LOGO__ && this.m_iCurrentArea != __AREA_0_ALL__)
                 {
                     this.m_iPreviousArea = this.m_iCurrentArea;
                 }
@@ -614,7 +612,7 @@ namespace KLM
                 this.m_bFirstTime2RunBreathingMode = true;
 
                 // 暫存當前燈光顏色
-                if (this.m_iCurrentArea != 4 && this.m_iCurrentArea != 5 && this.m_iCurrentArea != 6 && this.m_iCurrentArea != 0)
+                if (this.m_iCurrentArea != __AREA_4_COLORBALL_07__ && this.m_iCurrentArea != __AREA_5_COLORBALL_123__ && this.m_iCurrentArea != __AREA_6_LOGO__ && this.m_iCurrentArea != __AREA_0_ALL__)
                 {
                     this.m_iPreviousArea = this.m_iCurrentArea;
                 }
@@ -992,15 +990,15 @@ namespace KLM
                 Properties.Settings.Default.KBLockState = this.m_ikeyboardLockedFlag;
                 Properties.Settings.Default.Save();
 
-                for (int i = 1; i <= 3; i++)
+                for (int i = __AREA_1_LEFT__; i <= __AREA_3_RIGHT__; i++)
                 {
-                    this.m_iRed[i] = this.m_iRGB[i, 1];
-                    this.m_iGreen[i] = this.m_iRGB[i, 2];
-                    this.m_iBlue[i] = this.m_iRGB[i, 3];
+                    this.m_iRed[i] = this.m_iRGB[i, __RGB_RED_INDEX__];
+                    this.m_iGreen[i] = this.m_iRGB[i, __RGB_GREEN_INDEX__];
+                    this.m_iBlue[i] = this.m_iRGB[i, __RGB_BLUE_INDEX__];
                 }
-                this.UI_Change_Left_Area_Color(this.m_iRGB[__AREA_1_LEFT__, 1], this.m_iRGB[__AREA_1_LEFT__, 2], this.m_iRGB[__AREA_1_LEFT__, 3]);
-                this.UI_Change_Middle_Area_Color(this.m_iRGB[__AREA_2_MIDDLE__, 1], this.m_iRGB[__AREA_2_MIDDLE__, 2], this.m_iRGB[__AREA_2_MIDDLE__, 3]);
-                this.UI_Change_Right_Area_Color(this.m_iRGB[__AREA_3_RIGHT__, 1], this.m_iRGB[__AREA_3_RIGHT__, 2], this.m_iRGB[__AREA_3_RIGHT__, 3]);
+                this.UI_Change_Left_Area_Color(this.m_iRGB[__AREA_1_LEFT__, __RGB_RED_INDEX__], this.m_iRGB[__AREA_1_LEFT__, __RGB_GREEN_INDEX__], this.m_iRGB[__AREA_1_LEFT__, __RGB_BLUE_INDEX__]);
+                this.UI_Change_Middle_Area_Color(this.m_iRGB[__AREA_2_MIDDLE__, __RGB_RED_INDEX__], this.m_iRGB[__AREA_2_MIDDLE__, __RGB_GREEN_INDEX__], this.m_iRGB[__AREA_2_MIDDLE__, __RGB_BLUE_INDEX__]);
+                this.UI_Change_Right_Area_Color(this.m_iRGB[__AREA_3_RIGHT__, __RGB_RED_INDEX__], this.m_iRGB[__AREA_3_RIGHT__, __RGB_GREEN_INDEX__], this.m_iRGB[__AREA_3_RIGHT__, __RGB_BLUE_INDEX__]);
                 this.Send_CMD_To_Restore_3_Area_Color();
 
                 // Focus returns to the zone held before locking. m_iCurrentArea changes with it
