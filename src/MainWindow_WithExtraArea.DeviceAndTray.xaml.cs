@@ -19,7 +19,7 @@ namespace KLM
     {
         private int m_iModeReadFromHID = 0;
 
-        private int m_iLastSTDmode = 1;
+        private int m_iLastSTDmode = __MODE_STD_NORMAL__;
 
         /* Window state */
         private int m_iCurrentArea = __INVALID_AREA__;
@@ -144,14 +144,14 @@ namespace KLM
                         // Current modes below 7 are standard modes, and modes from 7 upward are
                         // idle modes. A standard mode is first moved into idle mode, starting at
                         // 7. An idle mode other than 7 goes to idle off.
-                        if (this.m_iCurrentMode < 0x07)
+                        if (this.m_iCurrentMode < __MODE_IDLE_OFF__)
                         {
                             ShowDebugInfo("switching to IDLE_Mode in syncing");
 
-                            m_iLastIDLEmode = 0x07;
+                            m_iLastIDLEmode = __MODE_IDLE_OFF__;
                             IDLE_Mode();
                         }
-                        else if (this.m_iCurrentMode != 0x07)
+                        else if (this.m_iCurrentMode != __MODE_IDLE_OFF__)
                         {
                             ShowDebugInfo("switching to idle off in syncing");
 
@@ -164,18 +164,18 @@ namespace KLM
 
                         // From an idle mode, the last standard mode is set first so that STD_Mode
                         // brings back normal mode.
-                        if (this.m_iCurrentMode >= 0x07)
+                        if (this.m_iCurrentMode >= __MODE_IDLE_OFF__)
                         {
                             ShowDebugInfo("switching to STD_Mode in syncing");
 
-                            m_iLastSTDmode = 0x01;
+                            m_iLastSTDmode = __MODE_STD_NORMAL__;
                             STD_Mode();
                         }
-                        else if (this.m_iCurrentMode != 0x01)
+                        else if (this.m_iCurrentMode != __MODE_STD_NORMAL__)
                         {
                             ShowDebugInfo("switching to std normal in syncing");
 
-                            m_iSwitch2Mode = 0x01;
+                            m_iSwitch2Mode = __MODE_STD_NORMAL__;
                             STD_Normal_Mode();
                         }
 
@@ -184,14 +184,14 @@ namespace KLM
                     case 2:
 
                         // This works the same way as case 1, but STD_Mode brings back gaming mode.
-                        if (this.m_iCurrentMode >= 0x07)
+                        if (this.m_iCurrentMode >= __MODE_IDLE_OFF__)
                         {
                             ShowDebugInfo("switching to STD_Mode in syncing");
 
-                            m_iLastSTDmode = 0x02;
+                            m_iLastSTDmode = __MODE_STD_GAMING__;
                             STD_Mode();
                         }
-                        else if (this.m_iCurrentMode != 0x02)
+                        else if (this.m_iCurrentMode != __MODE_STD_GAMING__)
                         {
                             ShowDebugInfo("switching to std gaming in syncing");
 
@@ -518,30 +518,30 @@ namespace KLM
             if (Properties.Settings.Default.TouchpadAreaIsEnabled == true)
             {
                 // Slot 8 in the area arrays is the touchpad. It is 1 when on and -1 when off.
-                m_iAreaSwitch[8] = 0x01;
+                m_iAreaSwitch[__AREA_8_TOUCHPAD__] = 0x01;
 
                 ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_7_TOUCHPAD_FOR_CMD__, m_iColorConfig_RGB) ****");
                 // Indices 1 to 3 of the colour table give the red, green and blue values for the
                 // configured colour pair.
                 SetExtraAreaColor_SingleColor(__AREA_7_TOUCHPAD_FOR_CMD__, 
-                                              __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 1],
-                                              __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 2],
-                                              __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 3]);
+                                              __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 1],
+                                              __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 2],
+                                              __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 3]);
                 
             }
             else
             {
-                m_iAreaSwitch[8] = -1;
+                m_iAreaSwitch[__AREA_8_TOUCHPAD__] = -1;
 
                 ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_7_TOUCHPAD_FOR_CMD__, BLACK) ****");
                 SetExtraAreaColor_SingleColor(__AREA_7_TOUCHPAD_FOR_CMD__, 0x00, 0x00, 0x00);
             }
                      
             // The 0x41 command with 1 is sent after the area colour is set.
-            Build_And_Send_CMD(0x41, 0x01, 0x00, 0x00, 0x00, this.__USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(__CMD_MODE_CHANGE__, __MODE_STD_NORMAL__, 0x00, 0x00, 0x00, this.__USB_COMMAND_DELAY__);
 
             UI_Switch_Touchpad_Area(Properties.Settings.Default.TouchpadAreaIsEnabled);
-            UI_Move_Focus_To_Area_Other_Than_Selected_Area(8);
+            UI_Move_Focus_To_Area_Other_Than_Selected_Area(__AREA_8_TOUCHPAD__);
         }
 
         private void led_on_off_lightbar_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -554,27 +554,27 @@ namespace KLM
             {
                 // Slot 7 in the area arrays is the light bar. Off is sent as black, with -1 stored
                 // in the switch.
-                m_iAreaSwitch[7] = 0x01;
+                m_iAreaSwitch[__AREA_7_LIGHTBAR__] = 0x01;
 
                 ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_5_LIGHTBAR_FOR_CMD__, m_iColorConfig_RGB) ****");
                 SetExtraAreaColor_SingleColor(__AREA_5_LIGHTBAR_FOR_CMD__,
-                                              __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 1],
-                                              __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 2],
-                                              __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 3]);
+                                              __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 1],
+                                              __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 2],
+                                              __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 3]);
               
             }
             else
             {
-                m_iAreaSwitch[7] = -1;
+                m_iAreaSwitch[__AREA_7_LIGHTBAR__] = -1;
 
                 ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_5_LIGHTBAR_FOR_CMD__, BLACK) ****");
                 SetExtraAreaColor_SingleColor(__AREA_5_LIGHTBAR_FOR_CMD__, 0x00, 0x00, 0x00);
             }
 
-            Build_And_Send_CMD(0x41, 0x01, 0x00, 0x00, 0x00, this.__USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(__CMD_MODE_CHANGE__, __MODE_STD_NORMAL__, 0x00, 0x00, 0x00, this.__USB_COMMAND_DELAY__);
 
             UI_Switch_Lightbar_Area(Properties.Settings.Default.LightbarAreaIsEnabled);
-            UI_Move_Focus_To_Area_Other_Than_Selected_Area(7);
+            UI_Move_Focus_To_Area_Other_Than_Selected_Area(__AREA_7_LIGHTBAR__);
         }
 
         private void touchpad_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -582,9 +582,9 @@ namespace KLM
             if (Properties.Settings.Default.TouchpadAreaIsEnabled == true)
             {
                 // An area can be selected only in modes 1, 3 and 8, and only while it is enabled.
-                if (this.m_iCurrentMode == 1 || this.m_iCurrentMode == 3 || this.m_iCurrentMode == 8)
+                if (this.m_iCurrentMode == __MODE_STD_NORMAL__ || this.m_iCurrentMode == __MODE_STD_BREATHING__ || this.m_iCurrentMode == __MODE_IDLE_BREATHING__)
                 {
-                    UI_Focus_To_Selected_Area(8);
+                    UI_Focus_To_Selected_Area(__AREA_8_TOUCHPAD__);
                 }
             }
         }
@@ -593,9 +593,9 @@ namespace KLM
         {
             if (Properties.Settings.Default.LightbarAreaIsEnabled == true)
             {
-                if (this.m_iCurrentMode == 1 || this.m_iCurrentMode == 3 || this.m_iCurrentMode == 8)
+                if (this.m_iCurrentMode == __MODE_STD_NORMAL__ || this.m_iCurrentMode == __MODE_STD_BREATHING__ || this.m_iCurrentMode == __MODE_IDLE_BREATHING__)
                 {
-                    UI_Focus_To_Selected_Area(7);
+                    UI_Focus_To_Selected_Area(__AREA_7_LIGHTBAR__);
                 }
             }
         }
@@ -612,7 +612,7 @@ namespace KLM
             {
                 // A disabled area is drawn in the fixed dim colour (35, 25, 22) instead of its
                 // stored colour.
-                UI_Change_Touchpad_Area_Color(35, 25, 22);
+                UI_Change_Touchpad_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
             }
         }
 
@@ -626,7 +626,7 @@ namespace KLM
             }
             else
             {
-                UI_Change_Lightbar_Area_Color(35, 25, 22);
+                UI_Change_Lightbar_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
             }
         }
 
