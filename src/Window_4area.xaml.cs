@@ -16,34 +16,34 @@ namespace KLM
         private void UI_Turn_On_Selected_Area_Color(Int32 select_area)
         {
             // Only columns 1 to 3 of m_iRGB are read here, as red, green and blue.
-            m_iRed[select_area] = m_iRGB[select_area, 1];
-            m_iGreen[select_area] = m_iRGB[select_area, 2];
-            m_iBlue[select_area] = m_iRGB[select_area, 3];
+            m_iRed[select_area] = m_iRGB[select_area, __RGB_RED_INDEX__];
+            m_iGreen[select_area] = m_iRGB[select_area, __RGB_GREEN_INDEX__];
+            m_iBlue[select_area] = m_iRGB[select_area, __RGB_BLUE_INDEX__];
             m_MyBrush = new System.Windows.Media.SolidColorBrush
                 (System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]));
 
             switch (select_area)
             {
-                case 1: //left
+                case __AREA_1_LEFT__: //left
                     left_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
                     left_middle_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
                     colorball_left_1.Fill = m_MyBrush;
 
                     // In modes 1, 3, 6 and 8, the logo preview follows the left area colour.
-                    if (m_iCurrentMode == 1 || m_iCurrentMode == 3 || m_iCurrentMode == 6 || m_iCurrentMode == 8)
+                    if (m_iCurrentMode == __MODE_STD_NORMAL__ || m_iCurrentMode == __MODE_STD_BREATHING__ || m_iCurrentMode == __MODE_STD_DUAL_COLOR__ || m_iCurrentMode == __MODE_IDLE_BREATHING__)
                     {
                         UI_Change_Logo_Area_Color(m_iRed[select_area], m_iGreen[select_area], m_iBlue[select_area]);
                     }
 
                     break;
 
-                case 2: //middle
+                case __AREA_2_MIDDLE__: //middle
                     middle_left_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
                     middle_right_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
                     colorball_middle.Fill = m_MyBrush;
                     break;
 
-                case 3: //right
+                case __AREA_3_RIGHT__: //right
                     right_middle_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
                     right_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)m_iRed[select_area], (byte)m_iGreen[select_area], (byte)m_iBlue[select_area]);
                     colorball_right_1.Fill = m_MyBrush;
@@ -62,25 +62,25 @@ namespace KLM
 
             switch (select_area)
             {
-                case 1: //left
+                case __AREA_1_LEFT__: //left
                     left_color.Color = background;
                     left_middle_color.Color = background;
                     colorball_left_1.Fill = m_MyBrush;
 
-                    if (m_iCurrentMode == 1 || m_iCurrentMode == 3 || m_iCurrentMode == 6 || m_iCurrentMode == 8)
+                    if (m_iCurrentMode == __MODE_STD_NORMAL__ || m_iCurrentMode == __MODE_STD_BREATHING__ || m_iCurrentMode == __MODE_STD_DUAL_COLOR__ || m_iCurrentMode == __MODE_IDLE_BREATHING__)
                     {
                         UI_Change_Logo_Area_Color(__BACKGROUND_BLACK_R__, __BACKGROUND_BLACK_G__, __BACKGROUND_BLACK_B__);
                     }
 
                     break;
 
-                case 2: //middle
+                case __AREA_2_MIDDLE__: //middle
                     middle_left_color.Color = background;
                     middle_right_color.Color = background;
                     colorball_middle.Fill = m_MyBrush;
                     break;
 
-                case 3: //right
+                case __AREA_3_RIGHT__: //right
                     right_middle_color.Color = background;
                     right_color.Color = background;
                     colorball_right_1.Fill = m_MyBrush;
@@ -91,12 +91,12 @@ namespace KLM
         private void Send_CMD_To_Turn_Off_Selected_Area_Color(Int32 select_area)
         {
             // Nothing is sent in modes 2 and 7 or while keyboard colours are still being set up.
-            if (m_iCurrentMode != 2 && m_iCurrentMode != 7 && !m_bInitKbColor)
+            if (m_iCurrentMode != __MODE_STD_GAMING__ && m_iCurrentMode != __MODE_IDLE_OFF__ && !m_bInitKbColor)
             {
-                Build_And_Send_CMD(66, select_area, 0, 1, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, select_area, __COLOR_OFF__, 1, 0, __USB_COMMAND_DELAY__);
 
                 // Area 1 also blacks out the logo, which mirrors the left area.
-                if (select_area == 1)
+                if (select_area == __AREA_1_LEFT__)
                 {
                     ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, BLACK) ****");
                     SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, 0, 0, 0);
@@ -106,7 +106,7 @@ namespace KLM
                 // change.
                 if (m_ikeyboardLockedFlag == -1)
                 {
-                    Build_And_Send_CMD(65, m_iCurrentMode, 0, 0, 0, __USB_COMMAND_DELAY__);
+                    Build_And_Send_CMD(__CMD_MODE_CHANGE__, m_iCurrentMode, 0, 0, 0, __USB_COMMAND_DELAY__);
                 }
             }
         }
@@ -145,33 +145,33 @@ namespace KLM
 
         private void Send_CMD_To_Restore_3_Area_Color()
         {
-            Build_And_Send_CMD(66, 1, m_iColorConfig[1, 0], m_iColorConfig[1, 1], 0, __USB_COMMAND_DELAY__);
-            Build_And_Send_CMD(66, 2, m_iColorConfig[2, 0], m_iColorConfig[2, 1], 0, __USB_COMMAND_DELAY__);
-            Build_And_Send_CMD(66, 3, m_iColorConfig[3, 0], m_iColorConfig[3, 1], 0, __USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, __AREA_1_LEFT__, m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, __AREA_2_MIDDLE__, m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__], m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, __AREA_3_RIGHT__, m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
 
             ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, m_iColorConfig_RGB) ****");
             // The logo is restored from the left area's colour-table entry.
-            SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 1],
-                                            __COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 2],
-                                            __COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 3]);
+            SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 1],
+                                            __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 2],
+                                            __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 3]);
         }
 
         private void UI_Change_Left_Area_Color(int red, int green, int blue)
         {
-            if (m_iAreaSwitch[1] == 1)
+            if (m_iAreaSwitch[__AREA_1_LEFT__] == 1)
             {
                 left_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
                 left_middle_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
 
                 // The colour ball is only repainted when this area is selected or the locked flag
                 // is negative; otherwise only the zone preview changes.
-                if (m_iCurrentArea == 1 || m_ikeyboardLockedFlag < 0)
+                if (m_iCurrentArea == __AREA_1_LEFT__ || m_ikeyboardLockedFlag < 0)
                 {
                     m_MyBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue));
                     colorball_left_1.Fill = m_MyBrush;
                 }
 
-                if (m_iCurrentMode == 1 || m_iCurrentMode == 3 || m_iCurrentMode == 6 || m_iCurrentMode == 8)
+                if (m_iCurrentMode == __MODE_STD_NORMAL__ || m_iCurrentMode == __MODE_STD_BREATHING__ || m_iCurrentMode == __MODE_STD_DUAL_COLOR__ || m_iCurrentMode == __MODE_IDLE_BREATHING__)
                 {
                     UI_Change_Logo_Area_Color(red, green, blue);
                 }
@@ -181,14 +181,14 @@ namespace KLM
         private void UI_Change_Middle_Area_Color(int red, int green, int blue)
         {
             // The middle zone also lights when area 6's switch is on and the locked flag is 1.
-            if (m_iAreaSwitch[2] == 1 || (m_iAreaSwitch[6] == 1 && m_ikeyboardLockedFlag == 1))
+            if (m_iAreaSwitch[__AREA_2_MIDDLE__] == 1 || (m_iAreaSwitch[__AREA_1__2__3_MAIN__] == 1 && m_ikeyboardLockedFlag == 1))
             {
                 middle_left_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
                 middle_right_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
 
                 // The colour ball is repainted when area 2 or 6 is selected, or when the locked
                 // flag is -1.
-                if (m_iCurrentArea == 2 || m_iCurrentArea == 6 || m_ikeyboardLockedFlag == -1)
+                if (m_iCurrentArea == __AREA_2_MIDDLE__ || m_iCurrentArea == __AREA_1__2__3_MAIN__ || m_ikeyboardLockedFlag == -1)
                 {
                     m_MyBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue));
                     colorball_middle.Fill = m_MyBrush;
@@ -198,14 +198,14 @@ namespace KLM
 
         private void UI_Change_Right_Area_Color(int red, int green, int blue)
         {
-            if (m_iAreaSwitch[3] == 1)
+            if (m_iAreaSwitch[__AREA_3_RIGHT__] == 1)
             {
                 right_middle_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
                 right_color.Color = System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue);
 
                 // As with the left area, the colour ball is repainted only for the selected area
                 // or a negative locked flag.
-                if (m_iCurrentArea == 3 || m_ikeyboardLockedFlag < 0)
+                if (m_iCurrentArea == __AREA_3_RIGHT__ || m_ikeyboardLockedFlag < 0)
                 {
                     m_MyBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (byte)red, (byte)green, (byte)blue));
                     colorball_right_1.Fill = m_MyBrush;
@@ -224,61 +224,61 @@ namespace KLM
 
             switch (select_area)
             {
-                case 1:
-                    UI_Change_Left_Area_Color(m_iRed[1], m_iGreen[1], m_iBlue[1]);
-                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, 1, m_iColorConfig[1, 0], m_iColorConfig[1, 1], 0, __USB_COMMAND_DELAY__);
+                case __AREA_1_LEFT__:
+                    UI_Change_Left_Area_Color(m_iRed[__AREA_1_LEFT__], m_iGreen[__AREA_1_LEFT__], m_iBlue[__AREA_1_LEFT__]);
+                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, __AREA_1_LEFT__, m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                     break;
 
-                case 2:
-                    UI_Change_Middle_Area_Color(m_iRed[2], m_iGreen[2], m_iBlue[2]);
-                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, 2, m_iColorConfig[2, 0], m_iColorConfig[2, 1], 0, __USB_COMMAND_DELAY__);
+                case __AREA_2_MIDDLE__:
+                    UI_Change_Middle_Area_Color(m_iRed[__AREA_2_MIDDLE__], m_iGreen[__AREA_2_MIDDLE__], m_iBlue[__AREA_2_MIDDLE__]);
+                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, __AREA_2_MIDDLE__, m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__], m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                     break;
 
-                case 3:
-                    UI_Change_Right_Area_Color(m_iRed[3], m_iGreen[3], m_iBlue[3]);
-                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, 3, m_iColorConfig[3, 0], m_iColorConfig[3, 1], 0, __USB_COMMAND_DELAY__);
+                case __AREA_3_RIGHT__:
+                    UI_Change_Right_Area_Color(m_iRed[__AREA_3_RIGHT__], m_iGreen[__AREA_3_RIGHT__], m_iBlue[__AREA_3_RIGHT__]);
+                    Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, __AREA_3_RIGHT__, m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                     break;
 
-                case 4:
+                case __AREA_4_COLORBALL_07__:
                     dual_colorball_gradient_left_left.Color = color;
                     dual_colorball_gradient_left_middle_left.Color = color;
                     break;
 
-                case 5:
+                case __AREA_5_COLORBALL_123__:
                     dual_colorball_gradient_left_middle_right.Color = color;
                     dual_colorball_gradient_left_right.Color = color;
                     dual_colorball_right_right.Color = color;
                     break;
 
-                case 6:
-                    for (int area = 1; area <= 3; area++)
+                case __AREA_1__2__3_MAIN__:
+                    for (int area = __AREA_1_LEFT__; area <= __AREA_3_RIGHT__; area++)
                     {
-                        m_iRed[area] = m_iRed[6];
-                        m_iGreen[area] = m_iGreen[6];
-                        m_iBlue[area] = m_iBlue[6];
-                        Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, area, m_iColorConfig[6, 0], m_iColorConfig[6, 1], 0, __USB_COMMAND_DELAY__);
+                        m_iRed[area] = m_iRed[__AREA_1__2__3_MAIN__];
+                        m_iGreen[area] = m_iGreen[__AREA_1__2__3_MAIN__];
+                        m_iBlue[area] = m_iBlue[__AREA_1__2__3_MAIN__];
+                        Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, area, m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                     }
-                    UI_Change_Left_Area_Color(m_iRed[6], m_iGreen[6], m_iBlue[6]);
-                    UI_Change_Middle_Area_Color(m_iRed[6], m_iGreen[6], m_iBlue[6]);
-                    UI_Change_Right_Area_Color(m_iRed[6], m_iGreen[6], m_iBlue[6]);
+                    UI_Change_Left_Area_Color(m_iRed[__AREA_1__2__3_MAIN__], m_iGreen[__AREA_1__2__3_MAIN__], m_iBlue[__AREA_1__2__3_MAIN__]);
+                    UI_Change_Middle_Area_Color(m_iRed[__AREA_1__2__3_MAIN__], m_iGreen[__AREA_1__2__3_MAIN__], m_iBlue[__AREA_1__2__3_MAIN__]);
+                    UI_Change_Right_Area_Color(m_iRed[__AREA_1__2__3_MAIN__], m_iGreen[__AREA_1__2__3_MAIN__], m_iBlue[__AREA_1__2__3_MAIN__]);
                     break;
 
-                case 7:
-                    UI_Change_Lightbar_Area_Color(m_iRed[7], m_iGreen[7], m_iBlue[7]);
+                case __AREA_7_LIGHTBAR__:
+                    UI_Change_Lightbar_Area_Color(m_iRed[__AREA_7_LIGHTBAR__], m_iGreen[__AREA_7_LIGHTBAR__], m_iBlue[__AREA_7_LIGHTBAR__]);
                     break;
 
-                case 8:
-                    UI_Change_Touchpad_Area_Color(m_iRed[8], m_iGreen[8], m_iBlue[8]);
+                case __AREA_8_TOUCHPAD__:
+                    UI_Change_Touchpad_Area_Color(m_iRed[__AREA_8_TOUCHPAD__], m_iGreen[__AREA_8_TOUCHPAD__], m_iBlue[__AREA_8_TOUCHPAD__]);
                     break;
             }
 
             // In normal mode the logo LED follows the left zone (or the whole keyboard), as on screen.
-            if (m_iCurrentMode == __MODE_STD_NORMAL__ && (select_area == 1 || select_area == 6))
+            if (m_iCurrentMode == __MODE_STD_NORMAL__ && (select_area == __AREA_1_LEFT__ || select_area == __AREA_1__2__3_MAIN__))
             {
                 ShowDebugInfo("**** SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, m_iColorConfig_RGB) ****");
-                SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, 0], m_iColorConfig[select_area, 1], 1],
-                                                __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, 0], m_iColorConfig[select_area, 1], 2],
-                                                __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, 0], m_iColorConfig[select_area, 1], 3]);
+                SetExtraAreaColor_SingleColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, __CONFIG_COLOR__], m_iColorConfig[select_area, __CONFIG_LEVEL__], 1],
+                                                __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, __CONFIG_COLOR__], m_iColorConfig[select_area, __CONFIG_LEVEL__], 2],
+                                                __COLOR_INDEX_TABLE__[m_iColorConfig[select_area, __CONFIG_COLOR__], m_iColorConfig[select_area, __CONFIG_LEVEL__], 3]);
             }
         }
 
@@ -312,14 +312,14 @@ namespace KLM
         {          
             // Each area is set to level 1 of its current colour index and saved before moving to
             // the next area.
-            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[1,0], 1, 1);
-            Setting_Save_to_Global_Variable(1);
-            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[2,0], 1, 2);
-            Setting_Save_to_Global_Variable(2);
-            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[3,0], 1, 3);
-            Setting_Save_to_Global_Variable(3);
-            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[6,0], 1, 6);
-            Setting_Save_to_Global_Variable(6);
+            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], __LEVEL_2_NORMAL__, __AREA_1_LEFT__);
+            Setting_Save_to_Global_Variable(__AREA_1_LEFT__);
+            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__], __LEVEL_2_NORMAL__, __AREA_2_MIDDLE__);
+            Setting_Save_to_Global_Variable(__AREA_2_MIDDLE__);
+            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__], __LEVEL_2_NORMAL__, __AREA_3_RIGHT__);
+            Setting_Save_to_Global_Variable(__AREA_3_RIGHT__);
+            UI_Choose_Color_From_Index_Table_And_Save_Setting(m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__], __LEVEL_2_NORMAL__, __AREA_1__2__3_MAIN__);
+            Setting_Save_to_Global_Variable(__AREA_1__2__3_MAIN__);
         }
 
         private void timer_Tick(object sender, EventArgs e)
@@ -328,7 +328,7 @@ namespace KLM
             {
                 switch (m_iCurrentMode)
                 {
-                    case 4:  //Audio mode    
+                    case __MODE_STD_AUDIO__:  //Audio mode    
                         // Audio mode sends on every tick and uses no ramp counter.
                         Audio_Mode();
                         if (m_bSendCMDFlag == true)
@@ -337,7 +337,7 @@ namespace KLM
                         }
                         break;
 
-                    case 6:  //Dual color mode                                                                                  
+                    case __MODE_STD_DUAL_COLOR__:  //Dual color mode                                                                                  
                         // While m_bStateChangeFlag is set, the colour is frozen and only the pause
                         // time builds up. Once it reaches m_iPause, the flag clears and the
                         // counter restarts, so ramping resumes on the next tick.
@@ -357,8 +357,8 @@ namespace KLM
                         }
                         break;
 
-                    case 3:  //Breathing color mode                     
-                    case 8:  //Breathing color mode without logo                   
+                    case __MODE_STD_BREATHING__:  //Breathing color mode                     
+                    case __MODE_IDLE_BREATHING__:  //Breathing color mode without logo                   
                         if (m_bStateChangeFlag == false)
                         {
                             Breathing_Mode(m_iColorChangeStep);
@@ -375,8 +375,8 @@ namespace KLM
                         }
                         break;
 
-                    case 5: //Wave color mode
-                    case 9: //Wave color mode without logo
+                    case __MODE_STD_WAVE__: //Wave color mode
+                    case __MODE_IDLE_WAVE__: //Wave color mode without logo
                         Wave_Mode(m_dColorChangeStep4WaveMode);
 
                         // Each of the three wave counters bounces on its own between 0 and
@@ -415,7 +415,7 @@ namespace KLM
                         break;
                 }
 
-                if (m_iCurrentMode == 6 || m_iCurrentMode == 3 || m_iCurrentMode == 8)
+                if (m_iCurrentMode == __MODE_STD_DUAL_COLOR__ || m_iCurrentMode == __MODE_STD_BREATHING__ || m_iCurrentMode == __MODE_IDLE_BREATHING__)
                 {
                     // Steps the shared ramp counter back and forth between 0 and TimesPerSec *
                     // Peroid. For example, a 20 ms interval gives 50 ticks per second, and a
@@ -476,12 +476,12 @@ namespace KLM
         {
             // Only keyboard areas 1 to 3 get a colour command; the normal-mode command is sent
             // whatever the area.
-            if (select_area == 1 || select_area == 2 || select_area == 3)
+            if (select_area == __AREA_1_LEFT__ || select_area == __AREA_2_MIDDLE__ || select_area == __AREA_3_RIGHT__)
             {
-                Build_And_Send_CMD(66, select_area, m_iColorConfig[select_area, 0], m_iColorConfig[select_area, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(__CMD_COLOR_ON_OFF__, select_area, m_iColorConfig[select_area, __CONFIG_COLOR__], m_iColorConfig[select_area, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
             }
 
-            Build_And_Send_CMD(65, 1, 0, 0, 0, __USB_COMMAND_DELAY__);
+            Build_And_Send_CMD(__CMD_MODE_CHANGE__, __MODE_STD_NORMAL__, 0, 0, 0, __USB_COMMAND_DELAY__);
         }
 
         private void Audio_Mode()
@@ -525,65 +525,65 @@ namespace KLM
             m_dColorRampSpeed[0, 3] = ((m_iBlue[5] - m_iBlue[4]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
 
             int Green_Speed_Value, Red_Speed_Value;
-            Red_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[4,0], m_iColorConfig[4,1], 1], __COLOR_INDEX_TABLE__[m_iColorConfig[5,0], m_iColorConfig[5,1], 1], m_dColorChangePeroid);
-            Green_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[4,0], m_iColorConfig[4,1], 2], __COLOR_INDEX_TABLE__[m_iColorConfig[5,0], m_iColorConfig[5,1], 2], m_dColorChangePeroid);
-            int Blue_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[4,0], m_iColorConfig[4,1], 3], __COLOR_INDEX_TABLE__[m_iColorConfig[5,0], m_iColorConfig[5,1], 3], m_dColorChangePeroid);
+            Red_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 1], __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 1], m_dColorChangePeroid);
+            Green_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 2], __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 2], m_dColorChangePeroid);
+            int Blue_Speed_Value = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 3], __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 3], m_dColorChangePeroid);
 
             // Each keyboard area gets three sub-commands: the start colour, the end colour, then
             // the speeds. The same values go to all three areas.
-            SendCmdWithRetry(67, 1, m_iColorConfig[4,0], m_iColorConfig[4,1], 0);
-            SendCmdWithRetry(67, 2, m_iColorConfig[5,0], m_iColorConfig[5,1], 0);
+            SendCmdWithRetry(67, 1, m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 0);
+            SendCmdWithRetry(67, 2, m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 0);
             SendCmdWithRetry(67, 3, Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
 
-            SendCmdWithRetry(67, 4, m_iColorConfig[4,0], m_iColorConfig[4,1], 0);
-            SendCmdWithRetry(67, 5, m_iColorConfig[5,0], m_iColorConfig[5,1], 0);
+            SendCmdWithRetry(67, 4, m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 0);
+            SendCmdWithRetry(67, 5, m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 0);
             SendCmdWithRetry(67, 6, Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
 
-            SendCmdWithRetry(67, 7, m_iColorConfig[4,0], m_iColorConfig[4,1], 0);
-            SendCmdWithRetry(67, 8, m_iColorConfig[5,0], m_iColorConfig[5,1], 0);
+            SendCmdWithRetry(67, 7, m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 0);
+            SendCmdWithRetry(67, 8, m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 0);
             SendCmdWithRetry(67, 9, Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
 
             SendCmdWithoutThreadToSetExtraAreaColor(__AREA_4_LOGO_FOR_CMD__,
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 1], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 2], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 3], 
-             __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 1], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 2], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 3], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 3], 
+             __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 3], 
                 Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
 
             SendCmdWithoutThreadToSetExtraAreaColor(__AREA_5_LIGHTBAR_FOR_CMD__, 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 1], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 2], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 3],
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 3],
 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 1], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 2], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 3], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 3], 
                 Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
 
             SendCmdWithoutThreadToSetExtraAreaColor(__AREA_6_RIGHT_BAR_FOR_CMD__, 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 1], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 2], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 3],
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 3],
 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 1], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 2], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 3], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 3], 
                 Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
 
             SendCmdWithoutThreadToSetExtraAreaColor(__AREA_7_TOUCHPAD_FOR_CMD__, 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 1], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 2], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[4, 0], m_iColorConfig[4, 1], 3], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_COLOR__], m_iColorConfig[__AREA_4_COLORBALL_07__, __CONFIG_LEVEL__], 3], 
                 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 1], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 2], 
-                __COLOR_INDEX_TABLE__[m_iColorConfig[5, 0], m_iColorConfig[5, 1], 3], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 1], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 2], 
+                __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_COLOR__], m_iColorConfig[__AREA_5_COLORBALL_123__, __CONFIG_LEVEL__], 3], 
                 Red_Speed_Value, Green_Speed_Value, Blue_Speed_Value);
 
             // The dual-colour mode command is sent last, after every area's colours and speeds.
-            SendCmdWithRetry(65, 6, 0, 0, 0);
+            SendCmdWithRetry(__CMD_MODE_CHANGE__, __MODE_STD_DUAL_COLOR__, 0, 0, 0);
         }
 
         private void Dual_Color_Mode(int colorChangeTimeStep)
@@ -619,7 +619,7 @@ namespace KLM
             int blue_speedvalue = 0;
 
             /*************************************************************/
-            if (m_iCurrentArea == 1 || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != 6) || m_bSwitchFromKbLocked == true || m_iPreviousMode == 7 || m_iPreviousMode == 2)
+            if (m_iCurrentArea == __AREA_1_LEFT__ || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != __AREA_1__2__3_MAIN__) || m_bSwitchFromKbLocked == true || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
             {
                 // Breathing fades each area from its colour down to 0, so each ramp speed is the
                 // negative of the colour divided by the period and by ticks per second.
@@ -627,113 +627,113 @@ namespace KLM
                 m_dColorRampSpeed[1, 2] = ((0 - m_iGreen[1]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[1, 3] = ((0 - m_iBlue[1]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
 
-                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 1], 0, m_dColorChangePeroid);
-                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 2], 0, m_dColorChangePeroid);
-                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[1, 0], m_iColorConfig[1, 1], 3], 0, m_dColorChangePeroid);
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 3], 0, m_dColorChangePeroid);
 
-                Build_And_Send_CMD(67, 1, m_iColorConfig[1, 0], m_iColorConfig[1, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 1, m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 2, 0, 1, 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 3, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
 
                 ShowDebugInfo("**** SetExtraAreaColor(__AREA_4_LOGO_FOR_CMD__, m_iColorConfig_RGB) ****");
 
-                SetExtraAreaColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[1,0], m_iColorConfig[1,1], 1],
-                                                     __COLOR_INDEX_TABLE__[m_iColorConfig[1,0], m_iColorConfig[1,1], 2],
-                                                      __COLOR_INDEX_TABLE__[m_iColorConfig[1,0], m_iColorConfig[1,1], 3], 0, 0, 0,
+                SetExtraAreaColor(__AREA_4_LOGO_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 1],
+                                                     __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 2],
+                                                      __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__], 3], 0, 0, 0,
                                                       red_speedvalue, green_speedvalue, blue_speedvalue);
             }
 
             /*************************************************************/
-            if (m_iCurrentArea == 2 || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != 6) || m_bSwitchFromKbLocked == true || m_iPreviousMode == 7 || m_iPreviousMode == 2)
+            if (m_iCurrentArea == __AREA_2_MIDDLE__ || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != __AREA_1__2__3_MAIN__) || m_bSwitchFromKbLocked == true || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
             {
                 m_dColorRampSpeed[2, 1] = ((0 - m_iRed[2]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[2, 2] = ((0 - m_iGreen[2]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[2, 3] = ((0 - m_iBlue[2]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
 
-                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[2, 0], m_iColorConfig[2, 1], 1], 0, m_dColorChangePeroid);
-                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[2, 0], m_iColorConfig[2, 1], 2], 0, m_dColorChangePeroid);
-                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[2, 0], m_iColorConfig[2, 1], 3], 0, m_dColorChangePeroid);
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__], m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__], m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__], m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__], 3], 0, m_dColorChangePeroid);
 
-                Build_And_Send_CMD(67, 4, m_iColorConfig[2, 0], m_iColorConfig[2, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 4, m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__], m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 5, 0, 1, 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 6, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
             }
 
             /*************************************************************/
-            if (m_iCurrentArea == 3 || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != 6) || m_bSwitchFromKbLocked == true || m_iPreviousMode == 7 || m_iPreviousMode == 2)
+            if (m_iCurrentArea == __AREA_3_RIGHT__ || (m_bFirstTime2RunBreathingMode == true && m_iCurrentArea != __AREA_1__2__3_MAIN__) || m_bSwitchFromKbLocked == true || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
             {
                 m_dColorRampSpeed[3, 1] = ((0 - m_iRed[3]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[3, 2] = ((0 - m_iGreen[3]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[3, 3] = ((0 - m_iBlue[3]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
 
-                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[3, 0], m_iColorConfig[3, 1], 1], 0, m_dColorChangePeroid);
-                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[3, 0], m_iColorConfig[3, 1], 2], 0, m_dColorChangePeroid);
-                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[3, 0], m_iColorConfig[3, 1], 3], 0, m_dColorChangePeroid);
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__], 3], 0, m_dColorChangePeroid);
 
-                Build_And_Send_CMD(67, 7, m_iColorConfig[3, 0], m_iColorConfig[3, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 7, m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__], m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 8, 0, 1, 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 9, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
             }
 
             /*************************************************************/
-            if (m_iCurrentArea == 6)
+            if (m_iCurrentArea == __AREA_1__2__3_MAIN__)
             {
                 m_dColorRampSpeed[6, 1] = ((0 - m_iRed[6]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[6, 2] = ((0 - m_iGreen[6]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[6, 3] = ((0 - m_iBlue[6]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
 
-                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[6, 0], m_iColorConfig[6, 1], 1], 0, m_dColorChangePeroid);
-                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[6, 0], m_iColorConfig[6, 1], 2], 0, m_dColorChangePeroid);
-                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[6, 0], m_iColorConfig[6, 1], 3], 0, m_dColorChangePeroid);
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__], 3], 0, m_dColorChangePeroid);
 
-                Build_And_Send_CMD(67, 1, m_iColorConfig[6, 0], m_iColorConfig[6, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 1, m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 2, 0, 1, 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 3, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
 
-                Build_And_Send_CMD(67, 4, m_iColorConfig[6, 0], m_iColorConfig[6, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 4, m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 5, 0, 1, 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 6, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
 
-                Build_And_Send_CMD(67, 7, m_iColorConfig[6, 0], m_iColorConfig[6, 1], 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(67, 7, m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__], m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__], 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 8, 0, 1, 0, __USB_COMMAND_DELAY__);
                 Build_And_Send_CMD(67, 9, red_speedvalue, green_speedvalue, blue_speedvalue, __USB_COMMAND_DELAY__);
             }
 
             /*************************************************************/
-            if (m_iCurrentArea == 8 || m_bFirstTime2RunBreathingMode == true)
+            if (m_iCurrentArea == __AREA_8_TOUCHPAD__ || m_bFirstTime2RunBreathingMode == true)
             {
                 m_dColorRampSpeed[8, 1] = ((0 - m_iRed[8]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[8, 2] = ((0 - m_iGreen[8]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[8, 3] = ((0 - m_iBlue[8]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
 
-                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 1], 0, m_dColorChangePeroid);
-                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 2], 0, m_dColorChangePeroid);
-                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 3], 0, m_dColorChangePeroid);
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 3], 0, m_dColorChangePeroid);
 
                 ShowDebugInfo("**** SetExtraAreaColor(__AREA_7_TOUCHPAD_FOR_CMD__, m_iColorConfig_RGB) ****");
 
-                SetExtraAreaColor(__AREA_7_TOUCHPAD_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 1],
-                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 2],
-                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[8, 0], m_iColorConfig[8, 1], 3], 0, 0, 0,
+                SetExtraAreaColor(__AREA_7_TOUCHPAD_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 1],
+                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 2],
+                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_COLOR__], m_iColorConfig[__AREA_8_TOUCHPAD__, __CONFIG_LEVEL__], 3], 0, 0, 0,
                                                     red_speedvalue, green_speedvalue, blue_speedvalue);
             }
 
             /*************************************************************/
-            if (m_iCurrentArea == 7 || m_bFirstTime2RunBreathingMode == true)
+            if (m_iCurrentArea == __AREA_7_LIGHTBAR__ || m_bFirstTime2RunBreathingMode == true)
             {
                 m_dColorRampSpeed[7, 1] = ((0 - m_iRed[7]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[7, 2] = ((0 - m_iGreen[7]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[7, 3] = ((0 - m_iBlue[7]) / m_dColorChangePeroid) / m_dColorChangeTimesPerSec;
 
-                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 1], 0, m_dColorChangePeroid);
-                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 2], 0, m_dColorChangePeroid);
-                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 3], 0, m_dColorChangePeroid);
+                red_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 1], 0, m_dColorChangePeroid);
+                green_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 2], 0, m_dColorChangePeroid);
+                blue_speedvalue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 3], 0, m_dColorChangePeroid);
 
                 ShowDebugInfo("**** SetExtraAreaColor(__AREA_5_LIGHTBAR_FOR_CMD__, m_iColorConfig_RGB) ****");
 
-                SetExtraAreaColor(__AREA_5_LIGHTBAR_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 1],
-                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 2],
-                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[7, 0], m_iColorConfig[7, 1], 3], 0, 0, 0,
+                SetExtraAreaColor(__AREA_5_LIGHTBAR_FOR_CMD__, __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 1],
+                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 2],
+                                                    __COLOR_INDEX_TABLE__[m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_COLOR__], m_iColorConfig[__AREA_7_LIGHTBAR__, __CONFIG_LEVEL__], 3], 0, 0, 0,
                                                     red_speedvalue, green_speedvalue, blue_speedvalue);
             }
 
@@ -744,13 +744,13 @@ namespace KLM
 
             // The mode command goes last, after all the per-area colour and speed commands have
             // been queued.
-            if (m_iCurrentMode == 3)
+            if (m_iCurrentMode == __MODE_STD_BREATHING__)
             {
-                Build_And_Send_CMD(65, 3, 0, 0, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(__CMD_MODE_CHANGE__, __MODE_STD_BREATHING__, 0, 0, 0, __USB_COMMAND_DELAY__);
             }
-            else if (m_iCurrentMode == 8)
+            else if (m_iCurrentMode == __MODE_IDLE_BREATHING__)
             {
-                Build_And_Send_CMD(65, 8, 0, 0, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(__CMD_MODE_CHANGE__, __MODE_IDLE_BREATHING__, 0, 0, 0, __USB_COMMAND_DELAY__);
             }
         }
     }
