@@ -117,8 +117,8 @@ namespace KLM
                 // Column 0 of m_iColorConfig holds the palette colour, and column 1 holds its
                 // level. Together they select the row of __COLOR_INDEX_TABLE__ whose entries 1 to
                 // 3 hold the red, green and blue values.
-                color = m_iColorConfig[1, 0];
-                level = m_iColorConfig[1, 1];
+                color = m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__];
+                level = m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__];
                 savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 1];
                 // The hardware speed for each channel comes from the table value and a target of 0
                 // over the same period used for the on-screen ramp above, so the device and the UI
@@ -144,8 +144,8 @@ namespace KLM
                 m_dColorRampSpeed[2, 2] = (double)(0 - m_iGreen[2]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[2, 3] = (double)(0 - m_iBlue[2]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
 
-                color = m_iColorConfig[2, 0];
-                level = m_iColorConfig[2, 1];
+                color = m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__];
+                level = m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__];
                 savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 1];
                 int new_speed_red = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
                 savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 2];
@@ -168,8 +168,8 @@ namespace KLM
                 m_dColorRampSpeed[3, 2] = (double)(0 - m_iGreen[3]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[3, 3] = (double)(0 - m_iBlue[3]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
 
-                color = m_iColorConfig[3, 0];
-                level = m_iColorConfig[3, 1];
+                color = m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__];
+                level = m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__];
                 savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 1];
                 int new_speed_red = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
                 savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 2];
@@ -191,8 +191,8 @@ namespace KLM
                 m_dColorRampSpeed[6, 2] = (double)(0 - m_iGreen[6]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
                 m_dColorRampSpeed[6, 3] = (double)(0 - m_iBlue[6]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
 
-                color = m_iColorConfig[6, 0];
-                level = m_iColorConfig[6, 1];
+                color = m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__];
+                level = m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__];
                 savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 1];
                 int new_speed_red = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
                 savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 2];
@@ -225,11 +225,11 @@ namespace KLM
             // Send the asic mode command
             if (m_iCurrentMode == __MODE_STD_WAVE__)
             {
-                Build_And_Send_CMD(0x41, 0x5, 0, 0, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(__CMD_MODE_CHANGE__, __MODE_STD_WAVE__, 0, 0, 0, __USB_COMMAND_DELAY__);
             }
             else if (m_iCurrentMode == __MODE_IDLE_WAVE__)
             {
-                Build_And_Send_CMD(0x41, 0x9, 0, 0, 0, __USB_COMMAND_DELAY__);
+                Build_And_Send_CMD(__CMD_MODE_CHANGE__, __MODE_IDLE_WAVE__, 0, 0, 0, __USB_COMMAND_DELAY__);
             }
         }
 
