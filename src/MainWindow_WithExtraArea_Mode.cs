@@ -92,7 +92,7 @@ namespace KLM
             m_iReverseFlage4WaveMode[1] = 0;
             m_iReverseFlage4WaveMode[2] = 0;
             // Ticks per second. An interval of 50 ms gives 1000 / 50 = 20 ticks per second.
-            m_dColorChangeTimesPerSec = (double)1000 / (double)m_iTimerInterval;
+            m_dColorChangeTimesPerSec = 1000.0 / m_iTimerInterval;
             // The three zones start one third of a period apart, which produces the wave. With 20
             // ticks per second and a period of 3, the starting steps are 0, 20 and 40 ticks, out
             // of 60 ticks per period.
@@ -110,9 +110,9 @@ namespace KLM
                 // Per-tick speed that takes the base colour to 0 over one period: (0 - base) /
                 // period / ticks per second. With red 255, a period of 3 and 20 ticks per second,
                 // the speed is -4.25 per tick, and it reaches 0 after 60 ticks.
-                m_dColorRampSpeed[1, 1] = (double)(0 - m_iRed[1]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
-                m_dColorRampSpeed[1, 2] = (double)(0 - m_iGreen[1]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
-                m_dColorRampSpeed[1, 3] = (double)(0 - m_iBlue[1]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[1, 1] = (0 - m_iRed[1]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[1, 2] = (0 - m_iGreen[1]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[1, 3] = (0 - m_iBlue[1]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
 
                 // Column 0 of m_iColorConfig holds the palette colour, and column 1 holds its
                 // level. Together they select the row of __COLOR_INDEX_TABLE__ whose entries 1 to
@@ -140,9 +140,9 @@ namespace KLM
             // sub-commands 0x4 to 0x6.
             if (m_iCurrentArea == __AREA_2_MIDDLE__ || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != __AREA_1__2__3_MAIN__)) || m_bSwitchFromKbLocked || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
             {
-                m_dColorRampSpeed[2, 1] = (double)(0 - m_iRed[2]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
-                m_dColorRampSpeed[2, 2] = (double)(0 - m_iGreen[2]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
-                m_dColorRampSpeed[2, 3] = (double)(0 - m_iBlue[2]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[2, 1] = (0 - m_iRed[2]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[2, 2] = (0 - m_iGreen[2]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[2, 3] = (0 - m_iBlue[2]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
 
                 color = m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__];
                 level = m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__];
@@ -164,9 +164,9 @@ namespace KLM
             // sub-commands 0x7 to 0x9.
             if (m_iCurrentArea == __AREA_3_RIGHT__ || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != __AREA_1__2__3_MAIN__)) || m_bSwitchFromKbLocked || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
             {
-                m_dColorRampSpeed[3, 1] = (double)(0 - m_iRed[3]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
-                m_dColorRampSpeed[3, 2] = (double)(0 - m_iGreen[3]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
-                m_dColorRampSpeed[3, 3] = (double)(0 - m_iBlue[3]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[3, 1] = (0 - m_iRed[3]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[3, 2] = (0 - m_iGreen[3]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[3, 3] = (0 - m_iBlue[3]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
 
                 color = m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__];
                 level = m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__];
@@ -187,9 +187,9 @@ namespace KLM
             // 0x1 to 0x9, with identical speeds, so the hardware treats the keyboard as one zone.
             if (m_iCurrentArea == __AREA_1__2__3_MAIN__)
             {
-                m_dColorRampSpeed[6, 1] = (double)(0 - m_iRed[6]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
-                m_dColorRampSpeed[6, 2] = (double)(0 - m_iGreen[6]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
-                m_dColorRampSpeed[6, 3] = (double)(0 - m_iBlue[6]) / (double)m_dColorChangePeroid / (double)m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[6, 1] = (0 - m_iRed[6]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[6, 2] = (0 - m_iGreen[6]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
+                m_dColorRampSpeed[6, 3] = (0 - m_iBlue[6]) / m_dColorChangePeroid / m_dColorChangeTimesPerSec;
 
                 color = m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__];
                 level = m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__];
