@@ -459,7 +459,6 @@ namespace KLM
 
             System.Windows.Forms.Screen s = System.Windows.Forms.Screen.PrimaryScreen;
             h = s.Bounds.Height;
-            s.Bounds.Width.ToString();
             System.Windows.Window myWpfWindow = System.Windows.Application.Current.MainWindow;
             // Only a primary screen exactly 600 pixels tall forces the main window to 800 by 600.
             // The window is then centred in the work area.

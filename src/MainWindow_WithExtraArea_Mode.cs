@@ -61,18 +61,18 @@ namespace KLM
 
             // Slot 8 holds the touchpad, and it ramps on the same step as the keyboard zones
             // whether or not the keyboard is locked.
-            int new_red5 = m_iRed[8] + (int)(m_dColorRampSpeed[8, 1] * colorChangeTimeStep);
-            int new_green5 = m_iGreen[8] + (int)(m_dColorRampSpeed[8, 2] * colorChangeTimeStep);
-            int new_blue5 = m_iBlue[8] + (int)(m_dColorRampSpeed[8, 3] * colorChangeTimeStep);
+            int new_red_touchpad = m_iRed[8] + (int)(m_dColorRampSpeed[8, 1] * colorChangeTimeStep);
+            int new_green_touchpad = m_iGreen[8] + (int)(m_dColorRampSpeed[8, 2] * colorChangeTimeStep);
+            int new_blue_touchpad = m_iBlue[8] + (int)(m_dColorRampSpeed[8, 3] * colorChangeTimeStep);
             // send USB protocol
-            UI_Change_Touchpad_Area_Color(new_red5, new_green5, new_blue5);
+            UI_Change_Touchpad_Area_Color(new_red_touchpad, new_green_touchpad, new_blue_touchpad);
 
             // Slot 7 holds the light bar, and it is computed the same way as the touchpad.
-            int new_red6 = m_iRed[7] + (int)(m_dColorRampSpeed[7, 1] * colorChangeTimeStep);
-            int new_green6 = m_iGreen[7] + (int)(m_dColorRampSpeed[7, 2] * colorChangeTimeStep);
-            int new_blue6 = m_iBlue[7] + (int)(m_dColorRampSpeed[7, 3] * colorChangeTimeStep);
+            int new_red_lightbar = m_iRed[7] + (int)(m_dColorRampSpeed[7, 1] * colorChangeTimeStep);
+            int new_green_lightbar = m_iGreen[7] + (int)(m_dColorRampSpeed[7, 2] * colorChangeTimeStep);
+            int new_blue_lightbar = m_iBlue[7] + (int)(m_dColorRampSpeed[7, 3] * colorChangeTimeStep);
             // send USB protocol
-            UI_Change_Lightbar_Area_Color(new_red6, new_green6, new_blue6);
+            UI_Change_Lightbar_Area_Color(new_red_lightbar, new_green_lightbar, new_blue_lightbar);
         }
 
         /**!
@@ -102,7 +102,6 @@ namespace KLM
 
             int color;
             int level;
-            int savedColorSpeedValue;
 
             // Computer the ramp speed per seconds
             if (m_iCurrentArea == __AREA_1_LEFT__ || (m_bFirstTime2RunWaveMode && (m_iCurrentArea != __AREA_1__2__3_MAIN__)) || m_bSwitchFromKbLocked || m_iPreviousMode == __MODE_IDLE_OFF__ || m_iPreviousMode == __MODE_STD_GAMING__)
@@ -119,15 +118,12 @@ namespace KLM
                 // 3 hold the red, green and blue values.
                 color = m_iColorConfig[__AREA_1_LEFT__, __CONFIG_COLOR__];
                 level = m_iColorConfig[__AREA_1_LEFT__, __CONFIG_LEVEL__];
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 1];
                 // The hardware speed for each channel comes from the table value and a target of 0
                 // over the same period used for the on-screen ramp above, so the device and the UI
                 // fade together.
-                int new_speed_red = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 2];
-                int new_speed_green = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 3];
-                int new_speed_blue = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
+                int new_speed_red = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 1], 0, m_dColorChangePeroid);
+                int new_speed_green = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 2], 0, m_dColorChangePeroid);
+                int new_speed_blue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 3], 0, m_dColorChangePeroid);
 
                 // Send the USB commands to the hardware
                 // Period 1, for changing from 0x0 to ramp
@@ -146,12 +142,9 @@ namespace KLM
 
                 color = m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_COLOR__];
                 level = m_iColorConfig[__AREA_2_MIDDLE__, __CONFIG_LEVEL__];
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 1];
-                int new_speed_red = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 2];
-                int new_speed_green = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 3];
-                int new_speed_blue = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
+                int new_speed_red = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 1], 0, m_dColorChangePeroid);
+                int new_speed_green = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 2], 0, m_dColorChangePeroid);
+                int new_speed_blue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 3], 0, m_dColorChangePeroid);
 
                 // Send the USB commands to the hardware
                 // Period 1, for changing from 0x0 to ramp
@@ -170,12 +163,9 @@ namespace KLM
 
                 color = m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_COLOR__];
                 level = m_iColorConfig[__AREA_3_RIGHT__, __CONFIG_LEVEL__];
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 1];
-                int new_speed_red = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 2];
-                int new_speed_green = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 3];
-                int new_speed_blue = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
+                int new_speed_red = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 1], 0, m_dColorChangePeroid);
+                int new_speed_green = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 2], 0, m_dColorChangePeroid);
+                int new_speed_blue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 3], 0, m_dColorChangePeroid);
 
                 // Send the USB commands to the hardware
                 // Period 1, for changing from 0x0 to ramp
@@ -193,12 +183,9 @@ namespace KLM
 
                 color = m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_COLOR__];
                 level = m_iColorConfig[__AREA_1__2__3_MAIN__, __CONFIG_LEVEL__];
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 1];
-                int new_speed_red = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 2];
-                int new_speed_green = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
-                savedColorSpeedValue = __COLOR_INDEX_TABLE__[color, level, 3];
-                int new_speed_blue = Compute_Ramp_Speed(savedColorSpeedValue, 0, m_dColorChangePeroid);
+                int new_speed_red = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 1], 0, m_dColorChangePeroid);
+                int new_speed_green = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 2], 0, m_dColorChangePeroid);
+                int new_speed_blue = Compute_Ramp_Speed(__COLOR_INDEX_TABLE__[color, level, 3], 0, m_dColorChangePeroid);
 
                 // Send the USB commands to the hardware
                 // Period 1, for changing from 0x0 to ramp

@@ -454,8 +454,6 @@ namespace KLM
 
         private int Compute_Ramp_Speed(double StartColor, double EndColor, double ChangePeroid)
         {
-            int SpeedValue;
-
             // Equal start and end colours return 0 here, which also keeps the division below from
             // dividing by zero.
             if (StartColor - EndColor == 0)
@@ -467,8 +465,7 @@ namespace KLM
                 // Equivalent to ceil(250 * ChangePeroid / |StartColor - EndColor|), so a bigger
                 // colour gap gives a smaller value. For example, a gap of 100 with a period of 2
                 // gives ceil(250 * 2 / 100) = 5, and a gap of 255 gives ceil(1.96) = 2.
-                SpeedValue = (int) Math.Ceiling((1 / (Math.Abs(StartColor - EndColor) / ChangePeroid)) * 250);   //250 = 5000ms/20ms, the time to finish color change and then find the SpeedValue                
-                return SpeedValue;
+                return (int) Math.Ceiling((1 / (Math.Abs(StartColor - EndColor) / ChangePeroid)) * 250);   //250 = 5000ms/20ms, the time to finish color change
             }
         }
 
