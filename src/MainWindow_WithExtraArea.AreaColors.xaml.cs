@@ -9,7 +9,7 @@ using NAudio.CoreAudioApi;
 namespace KLM
 {
     /// <summary>
-    /// Window_4area.xaml 的互動邏輯
+    /// MainWindow_WithExtraArea.xaml 的互動邏輯
     /// </summary>
     public partial class MainWindow_WithExtraArea : Window
     {
